@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using static Recompiled.Common_Methods;
+using static Recompiled.Kernal_Methods;
+using static Recompiled.LibGPU_Methods;
+using static Recompiled.LibCD_Methods;
+using static Recompiled.Courier_Crisis_data;
+
+namespace Recompiled;
+public static partial class Courier_Crisis_game {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8005C66C(CpuContext c, IMemory m) {
+        var p = (PSMemory)m;
+        c.A1 = c.A1 & 2047;
+        c.V1 = p.ReadU32(c.A0 + 0x14);
+        c.V0 = c.A1 << 1;
+        c.V0 = c.V0 + c.A1;
+        c.V0 = c.V0 << 2;
+        c.V0 = c.V1 + c.V0;
+    }
+}

@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using static Recompiled.Common_Methods;
+using static Recompiled.Kernal_Methods;
+using static Recompiled.LibGPU_Methods;
+using static Recompiled.LibCD_Methods;
+using static Recompiled.Courier_Crisis_data;
+
+namespace Recompiled;
+public static partial class Courier_Crisis_game {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8005C6A4(CpuContext c, IMemory m) {
+        var p = (PSMemory)m;
+        c.V0 = (uint)((int)c.A1 >> 6);
+        c.V0 = c.V0 & 28;
+        c.V0 = c.V0 + c.A0;
+        c.V0 = p.ReadU32(c.V0 + 0x150);
+        c.A1 = c.A1 & 255;
+        c.V1 = p.ReadU32(c.A0 + 0x1C);
+        c.A1 = c.A1 + c.V0;
+        c.V0 = c.A1 << 1;
+        c.V0 = c.V0 + c.A1;
+        c.V0 = c.V0 << 2;
+        c.V0 = c.V1 + c.V0;
+    }
+}

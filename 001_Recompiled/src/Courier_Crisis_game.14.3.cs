@@ -1,0 +1,31 @@
+using System.Runtime.CompilerServices;
+using Recompiled.Recomp;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Interrupts;
+using RecompOne.Runtime.Overlays;
+using RecompOne.Runtime;
+using CourierCrisis;
+
+namespace Recompiled;
+
+public static partial class Courier_Crisis_game
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_80082838(CpuContext c, IMemory m)
+    {
+PSMemory a = (PSMemory)m;
+
+	c.SP -= 24u;
+a.WriteU32(c.SP + 16u, c.RA);
+	c.RA = 2148018248u;
+func_8007FEA8(c, m);
+	c.V0 = uint.MaxValue;
+	a.WriteU32(c.GP + 820u, c.V0);
+	a.WriteU32(c.GP + 1480u, 0u);
+	c.RA = a.ReadU32(c.SP + 16u);
+	c.SP += 24;
+	return;
+    }
+
+}

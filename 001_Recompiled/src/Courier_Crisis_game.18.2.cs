@@ -1,0 +1,42 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using static Recompiled.Common_Methods;
+using static Recompiled.Kernal_Methods;
+using static Recompiled.LibGPU_Methods;
+using static Recompiled.LibCD_Methods;
+using static Recompiled.Courier_Crisis_data;
+
+namespace Recompiled;
+public static partial class Courier_Crisis_game {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8005C728(CpuContext c, IMemory m) {
+        var p = (PSMemory)m;
+        c.SP -= 24;
+        c.V0 = c.A1 & 2048;
+        if (c.V0 ==  (uint)0) {
+        p.WriteU32(c.SP + 0x10, c.RA); // sw ra, 0x0010(sp)
+        c.V0 = c.A1 & 128;
+        if (c.V0 ==  (uint)0) {
+        c.V1 = c.A1 & 255;
+        } else {
+        c.V1 = c.A1 & 255;
+        c.V0 = 4294967040;
+        c.V1 = c.V1 | c.V0;
+        }
+        c.V0 = (uint)((int)c.A1 >> 6);
+        c.V0 = c.V0 & 28;
+        c.V0 = c.V0 + c.A0;
+        c.V0 = p.ReadU32(c.V0 + 0x150);
+        c.V0 = c.V1 + c.V0;
+        } else {
+        p.WriteU32(c.SP + 0x10, c.RA); // sw ra, 0x0010(sp)
+        c.RA = 2147862336;
+        func_8005C6A4(c, m);
+        c.V0 = p.ReadU32(c.V0);
+        }
+        c.RA = p.ReadU32(c.SP + 0x10); // lw ra, 0x0010(sp)
+        c.SP += 24;
+    }
+}

@@ -1,0 +1,53 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using static Recompiled.Common_Methods;
+using static Recompiled.Kernal_Methods;
+using static Recompiled.LibGPU_Methods;
+using static Recompiled.LibCD_Methods;
+using static Recompiled.Courier_Crisis_data;
+
+namespace Recompiled;
+public static partial class Courier_Crisis_game {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8005C38C(CpuContext c, IMemory m) {
+        var p = (PSMemory)m;
+        c.SP -= 24;
+        c.A0 = c.A0 & 255;
+        c.V0 = 2;
+        p.WriteU32(c.SP + 0x10, c.RA); // sw ra, 0x0010(sp)
+        if (c.A0  ==  (uint)c.V0) {
+        c.A0 = p.ReadU32(c.GP + 0x0C60); // lw a0, 0x0C60(gp)
+        c.RA = 2147861496;
+        CdReadCallback_game(c, m);
+        p.WriteU32(c.GP + 0x7C8, 0); // sw zero, 0x07C8(gp)
+        p.WriteU32(c.GP + 0x4FC, 0); // sw zero, 0x04FC(gp)
+        p.WriteU32(c.GP + 0xBB4, 0); // sw zero, 0x0BB4(gp)
+        p.WriteU32(c.GP + 0x168, 0); // sw zero, 0x0168(gp)
+        } else {
+        c.V0 = p.ReadU32(c.GP + 0x970); // lw v0, 0x0970(gp)
+        p.WriteU32(c.GP + 0xBDC, c.V0); // sw v0, 0x0BDC(gp)
+        do {
+            Interrupts.Poll(c, m);
+            c.A1 = 2148139008;
+            c.A1 = c.A1 + 4608;
+            c.A2 = 2148139008;
+            c.A2 = c.A2 + 4624;
+            c.A0 = 2;
+            c.RA = 2147861444;
+            CdControl_game(c, m);
+        } while (c.V0 == 0);
+        do {
+            Interrupts.Poll(c, m);
+            c.A0 = p.ReadU32(c.GP + 0x4F8); // lw a0, 0x04F8(gp)
+            c.A1 = p.ReadU32(c.GP + 0xB48); // lw a1, 0x0B48(gp)
+            c.A2 = 128;
+            c.RA = 2147861468;
+            CdRead_game(c, m);
+        } while (c.V0 == 0);
+        }
+        c.RA = p.ReadU32(c.SP + 0x10); // lw ra, 0x0010(sp)
+        c.SP += 24;
+    }
+}

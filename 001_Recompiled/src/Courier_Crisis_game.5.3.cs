@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Execution;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Services;
+namespace Recompiled;
+public static partial class Courier_Crisis_game {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_8003D0B4(CpuContext c, IMemory m) {
+        PSMemory memory = (PSMemory)m;
+        c.V0 = memory.ReadU32(c.A1 + 8);
+        memory.WriteU32(c.A0, c.V0);
+    }
+}
