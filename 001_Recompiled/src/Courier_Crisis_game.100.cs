@@ -753,5 +753,13 @@ namespace Recompiled
             c.V0 = (uint)(a.ReadU16(c.At + 30428));
             a.WriteU8(c.GP + 2156, (byte)(c.A0));
         }
+
+        // Stand-in: the first commit holds no recompiled code for 0x800482FC-0x80049F6C, the
+        // per-frame step that func_8004A688 runs before func_8004C220 while the flag word at
+        // 0x800EF9C4 is set. It returns with the guest state unchanged.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void func_800482FC(CpuContext c, IMemory m)
+        {
+        }
     }
 }

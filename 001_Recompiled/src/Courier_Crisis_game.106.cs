@@ -6,7 +6,7 @@ using Recompiled;
 
 namespace Recompiled
 {
-    public static class Courier_Crisis_game
+    public static partial class Courier_Crisis_game
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8004CA68(CpuContext c, IMemory m)

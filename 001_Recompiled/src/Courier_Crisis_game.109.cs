@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Interrupts;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 namespace Recompiled;
 public static partial class Courier_Crisis_game {

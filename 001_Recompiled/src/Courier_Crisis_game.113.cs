@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using static CourierCrisis.Shared.Globals;
 using System;
 namespace Recompiled {
 public static partial class Courier_Crisis_game {

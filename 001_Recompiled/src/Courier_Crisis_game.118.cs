@@ -2,7 +2,6 @@ namespace Recompiled;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.CpuOps;
     
 
 public static partial class Courier_Crisis_game {

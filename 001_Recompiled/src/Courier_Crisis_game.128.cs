@@ -3,7 +3,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-	public static class Courier_Crisis_game {
+	public static partial class Courier_Crisis_game {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80058D7C(CpuContext c, IMemory m) {
         var a = (PSMemory)m;

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8005ACF4(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using CourierCrisis.Shared;
-using static CourierCrisis.Shared.Globals;
 
 namespace Recompiled;
 

@@ -1,12 +1,10 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Jump;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-	public static class Courier_Crisis_game {
+	public static partial class Courier_Crisis_game {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void func_8005CEC8(CpuContext c, IMemory m) {
 			PSMemory mem = (PSMemory)m;

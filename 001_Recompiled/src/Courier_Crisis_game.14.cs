@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Render;
-using RecompOne.Runtime.Trampoline;
 using CourierCrisis.Shared;
 
 namespace Recompiled

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
-using static CourierCrisis.Shared.RuntimeSystem;
 
 namespace Recompiled;
 

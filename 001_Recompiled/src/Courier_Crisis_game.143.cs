@@ -4,10 +4,6 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Library.Extensions;
-using static RecompOne.Runtime.CallFunction.CallFunction;
-using static RecompOne.Runtime.Generic.Snippets;
-using static RecompOne.Runtime.Register.Extensions;
 
 namespace Recompiled
 {

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80062B74(CpuContext c, IMemory m) {
         PSMemory psm = (PSMemory)m;

@@ -110,7 +110,7 @@ public static partial class Courier_Crisis_game
         c.V0 = c.V0 - 1;
         c.A0 = c.V0 & 65535;
         c.V0 = 32767;
-        c.V0 = (c.V0 < c.A0) ? 1 : 0;
+        c.V0 = (c.V0 < c.A0) ? 1u : 0u;
             if (c.V0 != 0) {
                 // Branch delay slot
         c.V0 = c.A0 << 1;
@@ -183,7 +183,7 @@ public static partial class Courier_Crisis_game
         c.V0 = c.V0 & 4032;
         if (c.V0 == c.V1) {
         c.V0 = b.ReadU32(c.S1 + 40);
-        c.V0 = ((Int32)c.V0 < 426) ? 1 : 0;
+        c.V0 = ((Int32)c.V0 < 426) ? 1u : 0u;
             if (c.V0 == 0) {
                 goto L21;
           }
@@ -196,7 +196,7 @@ public static partial class Courier_Crisis_game
         b.WriteU32(c.At + 5288, 0);
         b.WriteU32(c.S1 + 92, c.V0);
         c.V0 = c.A0 << 2;
-        c.V1 = ((Int32)c.V1 < (Int32)c.V0) ? 1 : 0;
+        c.V1 = ((Int32)c.V1 < (Int32)c.V0) ? 1u : 0u;
         if (c.V1 != 0) {
                 // Branch delay slot
         c.V0 = b.ReadU32(c.S1 + 4);
@@ -226,7 +226,7 @@ public static partial class Courier_Crisis_game
         c.A1 = b.ReadU32(c.S1 + 16);
         c.A0 = b.ReadU16(c.A1 + 40);
         c.V0 = 32767;
-        c.V0 = (c.V0 < c.A0) ? 1 : 0;
+        c.V0 = (c.V0 < c.A0) ? 1u : 0u;
             if (c.V0 == 0) {
                 // Branch delay slot
         c.V0 = c.A0 << 1;
@@ -243,10 +243,10 @@ public static partial class Courier_Crisis_game
         c.V0 = b.ReadU8(c.V0 + 33);
         c.V0 = c.V0 & 64;
         if (c.V0 == 0) {
-        c.V0 = ((Int32)c.A0 < 375) ? 1 : 0;
+        c.V0 = ((Int32)c.A0 < 375) ? 1u : 0u;
               goto L7;
             }
-        c.V0 = ((Int32)c.A0 < 375) ? 1 : 0;
+        c.V0 = ((Int32)c.A0 < 375) ? 1u : 0u;
         if (c.V0 == 0) {
                 // Branch delay slot
         c.V0 = 1;
@@ -303,7 +303,7 @@ public static partial class Courier_Crisis_game
         c.A1 = b.ReadU32(c.S1 + 16);
         c.A0 = b.ReadU16(c.A1 + 40);
         c.V0 = 32767;
-        c.V0 = (c.V0 < c.A0) ? 1 : 0;
+        c.V0 = (c.V0 < c.A0) ? 1u : 0u;
             if (c.V0 != 0) {
                 // Branch delay slot
         c.V0 = c.A0 << 1;
@@ -344,7 +344,7 @@ public static partial class Courier_Crisis_game
         c.A1 = 2148139008;
         c.A1 = b.ReadU32(c.A1 + 3500);
         c.V0 = b.ReadU32(c.A1 + 68);
-        c.V0 = (c.V1 < c.V0) ? 1 : 0;
+        c.V0 = (c.V1 < c.V0) ? 1u : 0u;
                 if (c.V0 == 0) {
                     // Branch delay slot
         c.V1 = c.V1 << 4;
@@ -661,14 +661,14 @@ public static partial class Courier_Crisis_game
         c.A0 = b.ReadU16(c.V0 + 50);
         c.V1 = c.A0 & 65535;
         c.V0 = c.V1 >> 8;
-        c.V0 = (c.V0 < 32) ? 1 : 0;
+        c.V0 = (c.V0 < 32) ? 1u : 0u;
                 if (c.V0 != 0) {
                     // Branch delay slot
         c.A0 = c.A0 & 15;
                 }
             else {
         c.A0 = c.A0 & 15;
-        c.V0 = (c.A0 < 7) ? 1 : 0;
+        c.V0 = (c.A0 < 7) ? 1u : 0u;
                     if (c.V0 != 0) {
                         // Branch delay slot
         c.V1 = c.V1 >> 7;
@@ -685,7 +685,7 @@ public static partial class Courier_Crisis_game
         c.V0 = b.ReadU32(c.S1 + 4);
         c.A1 = b.ReadU16(c.V0 + 50);
         c.A0 = c.A1 >> 8;
-        c.V0 = (c.A0 < 24) ? 1 : 0;
+        c.V0 = (c.A0 < 24) ? 1u : 0u;
                 if (c.V0 == 0) {
                     // Branch delay slot
         c.V1 = 65516;
@@ -841,10 +841,10 @@ public static partial class Courier_Crisis_game
         c.V1 = c.V0 & 48;
         c.V0 = 16;
         if (c.V1 == c.V0) {
-        c.V0 = ((Int32)c.V1 < 17) ? 1 : 0;
+        c.V0 = ((Int32)c.V1 < 17) ? 1u : 0u;
                     }
                 else {
-        c.V0 = ((Int32)c.V1 < 17) ? 1 : 0;
+        c.V0 = ((Int32)c.V1 < 17) ? 1u : 0u;
             if (c.V0 != 0) {
                 if (c.V1 != 0) {
                 goto L16;
@@ -998,7 +998,7 @@ public static partial class Courier_Crisis_game
             }
         c.V0 = b.ReadU32(c.S1 + 92);
         c.V1 = (UInt32)((Int32)c.V1 >> 5);
-        c.V0 = ((Int32)c.V0 < (Int32)c.V1) ? 1 : 0;
+        c.V0 = ((Int32)c.V0 < (Int32)c.V1) ? 1u : 0u;
         if (c.V0 == 0) {
               goto L17;
             }
@@ -1035,7 +1035,7 @@ public static partial class Courier_Crisis_game
         b.WriteU32(c.A0 + 4, c.V1);
         b.WriteU32(c.A1 + 4, c.V1);
         c.A3 = c.A3 + 8;
-        c.V0 = (c.A3 < c.T0) ? 1 : 0;
+        c.V0 = (c.A3 < c.T0) ? 1u : 0u;
         if (c.V0 == 0) {
                 // Branch delay slot
         c.A2 = c.A2 + 8;

@@ -4,7 +4,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80063494(CpuContext c, IMemory m)

@@ -1,6 +1,5 @@
 using System.Numerics;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.EnvironmentInterface;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled

@@ -1,7 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Mmio.Mmio;
-using static RecompOne.Runtime.Pointers.Pointers;
 namespace Recompiled;
 public static partial class Courier_Crisis_game {
     // 0x80065424

@@ -2,9 +2,10 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Modding;
 namespace Recompiled;
 using static CourierCrisis.Patches;
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80066E74(CpuContext c, IMemory m) {
         if (!PreHook.Run(MusicSelectPre, c, m)) { return; }

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Method;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

@@ -1,11 +1,10 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
-using static CourierCrisis.Shared.Courier_Crisis_game;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800724C0(CpuContext c, IMemory m)

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class Courier_Crisis_game {
+    public static partial class Courier_Crisis_game {
         [MethodImpl(MethodImplOptions.NoInlining)] public static void func_80076AB4(CpuContext c, IMemory m) {
   c.V0 = 0;
   return;

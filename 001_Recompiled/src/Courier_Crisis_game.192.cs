@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 namespace Recompiled;
 
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8007ABE0(CpuContext c, IMemory m) {
         var mp = (PSMemory)m;

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.RecompOneGuest;
 using CourierCrisis.Shared;
 
 namespace Recompiled;

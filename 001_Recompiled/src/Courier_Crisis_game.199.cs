@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)] 
     public static void func_8007E1C4(CpuContext c, IMemory m) {
         var a = (PSMemory)m;

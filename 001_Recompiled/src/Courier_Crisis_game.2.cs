@@ -1,12 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Conversion;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Values;
-using Recompiled.Headers;
-using Recompiled.Support;
-using Recompiled.Support.GTE;
 
 namespace Recompiled;
 

@@ -570,6 +570,18 @@ namespace Recompiled
             c.SP += 0x10u;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void __divdi3(CpuContext c, IMemory m)
+        {
+            // Signed 64-bit division: A0:A1 by A2:A3 (low words in A0 and A2); the quotient goes
+            // to V0 (low) and V1 (high).
+            long dividend = (long)((ulong)c.A1 << 32 | c.A0);
+            long divisor = (long)((ulong)c.A3 << 32 | c.A2);
+            long quotient = dividend / divisor;
+            c.V0 = (uint)quotient;
+            c.V1 = (uint)((ulong)quotient >> 32);
+        }
+
         private static void CopyBlocksUnaligned(CpuContext c, IMemory m, PSMemory psm)
         {
             while (true)

@@ -6,7 +6,7 @@ using CourierCrisis.Shared;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetSZfifo4(CpuContext c, IMemory m)

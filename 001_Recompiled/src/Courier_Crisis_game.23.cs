@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80024A88(CpuContext c, IMemory m) {
         PSMemory p = (PSMemory)m;

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Sdk;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game {
+public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdMode_game(CpuContext c, IMemory m) {
         LibCd.CdMode(c, m);

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class Courier_Crisis_game {
+    public static partial class Courier_Crisis_game {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80096254(CpuContext c, IMemory m) {
             var memory = (PSMemory)m;

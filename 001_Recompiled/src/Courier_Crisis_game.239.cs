@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Intrinsics.Helpers;
 
 namespace Recompiled;
 

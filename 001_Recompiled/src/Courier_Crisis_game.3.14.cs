@@ -1,9 +1,6 @@
 using System.Runtime.CompilerServices;
-using Recompiled.Recomp;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime;
 using CourierCrisis;
 

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.CodeExtensions;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.DiscardableObjects;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 #pragma warning disable CS1591

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Services;
 namespace Recompiled;
 public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]

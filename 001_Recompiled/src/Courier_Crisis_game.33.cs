@@ -1,9 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static CourierCrisis.Shared.Pointers.Courier_Crisis_game;
-using static CourierCrisis.Shared.Funcs.Courier_Crisis_game;
-using static CourierCrisis.Shared.Vars.Courier_Crisis_game;
 
 namespace Recompiled {
     public static partial class Courier_Crisis_game {

@@ -2,12 +2,7 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
-using RecompOne.Runtime.Interface;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Platform;
-using MemoryTarget = CourierCrisis.Shared.MemoryTarget;
-using MMU = CourierCrisis.Shared.MMU;
 
 namespace Recompiled;
 

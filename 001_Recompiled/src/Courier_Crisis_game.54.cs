@@ -1,4 +1,5 @@
 using RecompOne.Runtime;
+using Context = RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80038400(CpuContext c, IMemory m)

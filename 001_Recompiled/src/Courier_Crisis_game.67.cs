@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     // =========================================================================
     // func_8003F374 at 0x8003F374

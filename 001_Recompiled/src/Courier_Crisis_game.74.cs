@@ -546,5 +546,9 @@ namespace Recompiled
             c.S0 = pm.ReadU32(c.SP + 112U);
             c.SP = ADD32(c.SP, 152U);
         }
+
+        // MIPS ADDU/SUBU: 32-bit arithmetic that wraps.
+        private static uint ADD32(uint a, uint b) => unchecked(a + b);
+        private static uint SUB32(uint a, uint b) => unchecked(a - b);
     }
 }

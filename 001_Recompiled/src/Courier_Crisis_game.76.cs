@@ -3,6 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using CourierCrisis.Shared;
+using U32 = System.UInt32;
+using U64 = System.UInt64;
+using I64 = System.Int64;
 
 namespace Recompiled;
 public static partial class Courier_Crisis_game

@@ -3,7 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 namespace Recompiled {
-	public static class Courier_Crisis_game {
+	public static partial class Courier_Crisis_game {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void func_800448EC(CpuContext c, IMemory m) {
 			PSMemory a = (PSMemory)(m);

@@ -1,12 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Delegates;
-using RecompOne.Runtime.Hart;
 using RecompOne.Runtime.Memory;
-using static Recompiled.Courier_Crisis_sharedfunc;
-using static Recompiled.Courier_Crisis_stack;
-using static Recompiled.Courier_Crisis_vars;
-using static RecompOne.Runtime.HartHelpers;
 namespace Recompiled {
     public static partial class Courier_Crisis_main {
         /// <summary>

@@ -1,12 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Call;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Reference;
 using RecompOne.Runtime.Sdk;
-using RecompOne.Runtime.Stubs;
 using CourierCrisis.Shared;
 
 namespace Recompiled

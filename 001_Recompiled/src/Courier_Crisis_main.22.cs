@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-public unsafe static class Courier_Crisis_main {
+public unsafe static partial class Courier_Crisis_main {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public unsafe static void DecDCTvlc(CpuContext c, IMemory m)
 {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Courier_Crisis_game
+    public static partial class Courier_Crisis_game
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007955C(CpuContext c, IMemory m)

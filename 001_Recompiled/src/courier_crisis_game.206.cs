@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled;
 
-public static class Courier_Crisis_game
+public static partial class Courier_Crisis_game
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80081CC0(CpuContext c, IMemory m)

@@ -539,4 +539,10 @@ public static partial class Courier_Crisis_game
         c.S0 = _mu32(a, c.SP + 112);
         c.SP = c.SP + 152;
     }
+
+    // Guest memory access by width: _mu32 with a value stores it, without one it loads.
+    private static byte _mu8(PSMemory mem, uint address) => mem.ReadU8(address);
+    private static ushort _mu16(PSMemory mem, uint address) => mem.ReadU16(address);
+    private static uint _mu32(PSMemory mem, uint address) => mem.ReadU32(address);
+    private static void _mu32(PSMemory mem, uint address, uint value) => mem.WriteU32(address, value);
 }

@@ -9,6 +9,146 @@ using static RecompOne.Runtime.Dispatch.Dispatcher;
 namespace Recompiled;
 public static partial class Courier_Crisis_game {
 [MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086B5C(CpuContext c, IMemory m) {
+    // InitHeap
+    c.T2 = 160;
+    c.T1 = 57;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086B6C(CpuContext c, IMemory m) {
+    // _bu_init
+    c.T2 = 160;
+    c.T1 = 112;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086B7C(CpuContext c, IMemory m) {
+    // OpenEvent
+    c.T2 = 176;
+    c.T1 = 8;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086B8C(CpuContext c, IMemory m) {
+    // CloseEvent
+    c.T2 = 176;
+    c.T1 = 9;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086B9C(CpuContext c, IMemory m) {
+    // TestEvent
+    c.T2 = 176;
+    c.T1 = 11;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086BAC(CpuContext c, IMemory m) {
+    // EnableEvent
+    c.T2 = 176;
+    c.T1 = 12;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C1C(CpuContext c, IMemory m) {
+    // open
+    c.T2 = 176;
+    c.T1 = 50;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C2C(CpuContext c, IMemory m) {
+    // read
+    c.T2 = 176;
+    c.T1 = 52;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C3C(CpuContext c, IMemory m) {
+    // write
+    c.T2 = 176;
+    c.T1 = 53;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C4C(CpuContext c, IMemory m) {
+    // close
+    c.T2 = 176;
+    c.T1 = 54;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C5C(CpuContext c, IMemory m) {
+    // format
+    c.T2 = 176;
+    c.T1 = 65;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C6C(CpuContext c, IMemory m) {
+    // firstfile
+    c.T2 = 176;
+    c.T1 = 66;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C7C(CpuContext c, IMemory m) {
+    // nextfile
+    c.T2 = 176;
+    c.T1 = 67;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void func_80086C8C(CpuContext c, IMemory m) {
+    // erase
+    c.T2 = 176;
+    c.T1 = 69;
+    Call(c, m, c.T2);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void EnterCriticalSection_game(CpuContext c, IMemory m) {
+    c.A0 = 1;
+    // A0 selects the system call: 1 enters the critical section and 2 leaves it.
+    Bios.Syscall(c, m);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void ExitCriticalSection_game(CpuContext c, IMemory m) {
+    c.A0 = 2;
+    Bios.Syscall(c, m);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void SwEnterCriticalSection(CpuContext c, IMemory m) {
+    // Masks interrupts without a system call: clears IEc (bit 0) and IM2 (bit 10) of SR.
+    c.V0 = c.SR;
+    c.V0 = c.V0 & 0xFFFFFBFE;
+    c.SR = c.V0;
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void SwExitCriticalSection(CpuContext c, IMemory m) {
+    c.V0 = c.SR;
+    c.V0 = c.V0 | 0x401;
+    c.SR = c.V0;
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_80086C9C(CpuContext c, IMemory m) {
     c.T2 = 176;
     c.T1 = 91;

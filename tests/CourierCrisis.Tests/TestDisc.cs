@@ -13,6 +13,7 @@ internal sealed record TestFile(string Name, byte[] Data, int Lba = 0);
 internal static class TestDisc
 {
     private const int RootLba = 20;
+    private const int MinSectors = 64;
 
     /// <summary>Writes <c>name.bin</c> and <c>name.cue</c> into <paramref name="dir"/>; returns the .cue's path.</summary>
     public static string Write(string dir, string name, params TestFile[] files)
@@ -26,6 +27,8 @@ internal static class TestDisc
             placed.Add((f, lba));
             next = Math.Max(next, lba + Sectors(f.Data.Length));
         }
+        // chdman can't extract again a CD image of fewer than about 60 sectors that it compressed.
+        next = Math.Max(next, MinSectors);
         var data = new byte[next * 2048];
         WriteVolumeDescriptors(data, next);
         var root = Root(placed);
