@@ -22,7 +22,7 @@ public static class Interrupts
     public static double ClockMs => Stopwatch.GetElapsedTime(Start).TotalMilliseconds;
 
     /// <summary>VBlanks since start.</summary>
-    public static uint VBlankCount { get; private set; }
+    public static uint VBlankCount => (uint)((Stopwatch.GetTimestamp() - Start) / VBlankTicks);
 
     /// <summary>Runs <paramref name="interrupt"/> once, at the next Poll (a device's completion interrupt).</summary>
     public static void Post(Action<CpuContext, IMemory> interrupt) => _posted.Add(interrupt);
@@ -39,11 +39,10 @@ public static class Interrupts
         }
         long now = Stopwatch.GetTimestamp();
         if (now < _nextVBlank) return;
-        VBlankCount = (uint)((now - Start) / VBlankTicks);
-        _nextVBlank = Start + (VBlankCount + 1) * VBlankTicks;
+        _nextVBlank = Start + ((now - Start) / VBlankTicks + 1) * VBlankTicks;
         ((PSMemory)m).Raise(0);
         if ((c.SR & Enabled) == Enabled && (m.ReadU32(PSMemory.IStat) & m.ReadU32(PSMemory.IMask)) != 0)
-            Run(c, () => Bios.Bios.Interrupt(c, m, true));
+            Run(c, () => Bios.Bios.VBlank(c, m));
     }
 
     /// <summary>The SYSCALL instruction: A0 = 1 enters the critical section (V0 = 1 when interrupts were on), A0 = 2 leaves it.</summary>

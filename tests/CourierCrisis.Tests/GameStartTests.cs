@@ -16,12 +16,12 @@ public class GameStartTests
     private const string Usage = "usage: CourierCrisis";
 
     // func_801C2734 waits while the word at 0x801CF4D0 is below A0 (0 at entry) for A1 (0) rounds: it times out at
-    // once and puts the string at 0x801C0120. Its twin func_800873EC in GAME.EXE reads 0x8008B0D4 and 0x800108E4.
+    // once and puts the string at 0x801C0120. Its twin func_800873EC in GAME.EXE reads 0x8009B0D4 and 0x800108E4.
     private static TestFile Boot() =>
         new("SLUS_004.42", TestDisc.PsxExe(0x801C2734, 0x801C0000, Text(0xF4D4, 0x120, Booted, 0xF4D0), sp: 0x801FFF00));
 
     private static TestFile Game() =>
-        new("GAME.EXE", TestDisc.PsxExe(0x800873EC, 0x80010000, Text(0x7B0D8, 0x8E4, GameEntered, 0x7B0D4)));
+        new("GAME.EXE", TestDisc.PsxExe(0x800873EC, 0x80010000, Text(0x8B0D8, 0x8E4, GameEntered, 0x8B0D4)));
 
     private static byte[] Text(int size, int message, string text, int negative)
     {

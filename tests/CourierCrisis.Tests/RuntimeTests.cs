@@ -67,6 +67,8 @@ public class RuntimeTests
         const uint buffers = 0x800A1248; // func_80075A80's busy flags, indexed by gp+2776
         m.WriteU32(buffers, 1);          // buffer 0 is busy...
         m.WriteU32(Gp + 1344, 1);        // ...on display, waiting for the flip that func_80075CEC makes
+        m.WriteU32(0x8009B150, 0x80100000);      // libgpu's function table, whose OT clearer
+        m.WriteU32(0x80100000 + 0x2C, 0x80088D3C); // ClearOTagR calls: here GetGraphType_game
         var clock = Stopwatch.StartNew();
 
         Courier_Crisis_game.func_80012928(c, m);

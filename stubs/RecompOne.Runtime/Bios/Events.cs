@@ -109,24 +109,21 @@ public static partial class Bios
     }
 
     /// <summary>
-    /// The BIOS's part of an interrupt: its own VBlank work (pads, root counter 3 events, card
-    /// answers, acknowledging VBlank unless told not to), the guest handlers queued by SysEnqIntRP
-    /// and the exit hook set by HookEntryInt.
+    /// The BIOS's part of a VBlank interrupt: its own work (pads, root counter 3 events, card
+    /// answers, acknowledging the VBlank unless told not to), the guest handlers queued by
+    /// SysEnqIntRP and the exit hook set by HookEntryInt.
     /// </summary>
-    internal static void Interrupt(CpuContext c, IMemory m, bool vblank)
+    internal static void VBlank(CpuContext c, IMemory m)
     {
-        if (vblank)
+        RefreshPads(m);
+        DeliverEvent(c, m, RCnt3, 2);
+        for (; _cardRequests > 0; _cardRequests--)
         {
-            RefreshPads(m);
-            DeliverEvent(c, m, RCnt3, 2);
-            for (; _cardRequests > 0; _cardRequests--)
-            {
-                DeliverEvent(c, m, SwCard, SpTimeout);
-                DeliverEvent(c, m, HwCard, SpTimeout);
-            }
-            if (ClearRCnt[3] || _padStarted && _clearPad)
-                m.WriteU32(PSMemory.IStat, ~1u);
+            DeliverEvent(c, m, SwCard, SpTimeout);
+            DeliverEvent(c, m, HwCard, SpTimeout);
         }
+        if (ClearRCnt[3] || _padStarted && _clearPad)
+            m.WriteU32(PSMemory.IStat, ~1u);
         foreach (var chain in Handlers)
         {
             foreach (uint record in chain.ToArray())

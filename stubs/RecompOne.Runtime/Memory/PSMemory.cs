@@ -85,7 +85,7 @@ public sealed class PSMemory : IMemory
         if (p < 0x800000)
             Set(_ram, p & (RamSize - 1), value, size);
         else if (p == IStat)
-            Store(IStat, Load(IStat, 4) & value, 4);
+            Store(IStat, Load(IStat, size) & value, size);
         else if (p >= IoBase && p < IoEnd)
             Store(p, value, size);
         else if (p >= ScratchBase && p < ScratchBase + 0x400)
