@@ -10,7 +10,7 @@ namespace RecompOne.Runtime;
 public static class Interrupts
 {
     /// <summary>SR's IEc and IM2 bits: interrupts reach the CPU while both are set.</summary>
-    public const uint Enabled = 0x401;
+    internal const uint Enabled = 0x401;
 
     private static readonly long Start = Stopwatch.GetTimestamp();
     private static readonly long VBlankTicks = Stopwatch.Frequency / 60;

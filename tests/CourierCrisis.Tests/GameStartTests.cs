@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Text;
 using CourierCrisis.Shared;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Config;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
@@ -14,11 +15,13 @@ public class GameStartTests
     private const string Booted = "SLUS_004.42 entered";
     private const string GameEntered = "GAME.EXE entered";
     private const string Usage = "usage: CourierCrisis";
+    private const uint MusicSelect = 0x80100000;
+    private static readonly TestFile Master = new("MASTER.BIN", "MASTER"u8.ToArray());
 
     // func_801C2734 waits while the word at 0x801CF4D0 is below A0 (0 at entry) for A1 (0) rounds: it times out at
     // once and puts the string at 0x801C0120. Its twin func_800873EC in GAME.EXE reads 0x8009B0D4 and 0x800108E4.
     private static TestFile Boot() =>
-        new("SLUS_004.42", TestDisc.PsxExe(0x801C2734, 0x801C0000, Text(0xF4D4, 0x120, Booted, 0xF4D0), sp: 0x801FFF00));
+        new("SLUS_004.42", TestDisc.PsxExe(0x801C2734, 0x801C0000, Text(0xF4D4, 0x120, Booted, 0xF4D0), 0x801E1450, 0x801FFF00));
 
     private static TestFile Game() =>
         new("GAME.EXE", TestDisc.PsxExe(0x800873EC, 0x80010000, Text(0x8B0D8, 0x8E4, GameEntered, 0x8B0D4)));
@@ -86,51 +89,60 @@ public class GameStartTests
             Assert.Equal(0, run.Code);
             Assert.Contains(Booted, run.Out);
             Assert.Equal(mounted, Settings.System.DiscPath);
+            Assert.Equal((0x801E1450u, 0x801FFF00u), (Runtime.Context!.GP, Runtime.Context.SP));
         }
     }
 
     [Fact]
     public void Direct_EntersGameExe()
     {
-        string cue = UsaDisc(NewDir(), "direct", Game(), new TestFile("MASTER.BIN", "MASTER"u8.ToArray()));
+        string cue = UsaDisc(NewDir(), "direct", Game(), Master);
 
         var run = RunMain(cue, "--direct");
 
         Assert.Equal(0, run.Code);
         Assert.Contains(GameEntered, run.Out);
         Assert.DoesNotContain(Booted, run.Out);
+        Assert.Equal(6u, Runtime.Memory!.ReadU32(0x80180000));
+        Assert.Equal((byte)'M', Runtime.Memory.ReadU8(0x80180004));
     }
 
     [Fact]
     public void EU_MusicSelectWritesTheEuropeanPlaylistAndScene6()
     {
-        string cue = UsaDisc(NewDir(), "music");
+        string cue = UsaDisc(NewDir(), "music", Game(), Master);
 
-        RunMain(cue, "--EU");
-        var (m, select) = SelectMusic();
-        Assert.Equal(6u, m.ReadU32(select + 0x378));
+        RunMain(cue, "--direct", "--EU");
+        var m = SelectMusic();
+        Assert.Equal(6u, m.ReadU32(MusicSelect + 0x378));
         Assert.Equal(6u, m.ReadU32(0x800AD514));
         Assert.Equal(1046u, m.ReadU32(0x80099BD0));
         Assert.Equal(30, m.ReadU16(0x80099CCC));
 
-        RunMain(cue);
-        (m, select) = SelectMusic();
-        Assert.Equal(0u, m.ReadU32(select + 0x378));
+        RunMain(cue, "--direct");
+        m = SelectMusic();
+        Assert.Equal(0u, m.ReadU32(MusicSelect + 0x378));
         Assert.Equal(0u, m.ReadU32(0x800AD514));
         Assert.Equal(0x1234u, m.ReadU32(0x80099BD0));
     }
 
-    // The music select screen's set-up (func_80066E74), then the scene function that follows it (func_80066530).
-    private static (PSMemory M, uint Select) SelectMusic()
+    // In the RAM that the game ran with: the callback table that GAME.EXE's data would point to (every entry the
+    // empty func_8005C664), the pads started, then the music select screen's set-up (func_80066E74) and the scene
+    // function that follows it (func_80066530).
+    private static IMemory SelectMusic()
     {
-        const uint select = 0x80100000;
-        var m = new PSMemory(0u);
+        var m = Runtime.Memory!;
+        m.WriteU32(0x8009B0A0, 0x80190000);
+        for (uint i = 0; i < 6; i++)
+            m.WriteU32(0x80190000 + i * 4, 0x8005C664);
         m.WriteU32(0x80099BD0, 0x1234);
         m.WriteU32(0x800AD514, 99);
-        var c = new CpuContext { A0 = select, SP = 0x801FFF00 };
+        var c = new CpuContext { SP = 0x801FFF00 };
+        Courier_Crisis_game.PadInit_game(c, m);
+        c.A0 = MusicSelect;
         Courier_Crisis_game.func_80066E74(c, m);
         Courier_Crisis_game.func_80066530(c, m);
-        return (m, select);
+        return m;
     }
 
     [Fact]

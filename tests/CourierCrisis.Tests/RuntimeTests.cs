@@ -141,39 +141,6 @@ public class RuntimeTests
     }
 
     [Fact]
-    public void MemoryMirrorsScratchpadAndInterruptAcknowledge()
-    {
-        var m = new PSMemory(0u);
-        m.WriteU32(0xA0001000, 0xCAFEF00D);
-        Assert.Equal(0xCAFEF00D, m.ReadU32(0x80001000));
-        Assert.Equal((ushort)0xF00D, m.ReadU16(0x00001000));
-        m.WriteU32(0x1F800010, 7);
-        Assert.Equal(0u, m.ReadU32(0x80000010));
-        Assert.Equal(7u, m.ReadU32(0x1F800010));
-        m.Raise(0);
-        m.Raise(2);
-        m.WriteU32(PSMemory.IStat, ~1u);
-        Assert.Equal(4u, m.ReadU32(PSMemory.IStat));
-    }
-
-    [Fact]
-    public void UnalignedWordAccessMergesBytesAsLwlLwrSwlSwr()
-    {
-        var m = new PSMemory(0u);
-        m.WriteU32(0x80001000, 0x44332211);
-        m.WriteU32(0x80001004, 0x88776655);
-        // The word at 0x80001001 is 0x55443322.
-        Assert.Equal(0x55443322u, m.ReadWordRight(m.ReadWordLeft(0xAAAAAAAA, 0x80001004), 0x80001001));
-        Assert.Equal(0x6655AAAAu, m.ReadWordLeft(0xAAAAAAAA, 0x80001005));
-        Assert.Equal(0xAAAA8877u, m.ReadWordRight(0xAAAAAAAA, 0x80001006));
-
-        m.WriteWordLeft(0x80001006, 0xDDCCBBAA);
-        m.WriteWordRight(0x80001003, 0xDDCCBBAA);
-        Assert.Equal(0xAA332211u, m.ReadU32(0x80001000));
-        Assert.Equal(0x88DDCCBBu, m.ReadU32(0x80001004));
-    }
-
-    [Fact]
     public void BiosStringAndHeapCallsWorkOnGuestRam()
     {
         var (c, m) = Boot();

@@ -34,7 +34,7 @@ public static partial class Bios
     }
 
     /// <summary>Runs BIOS function <paramref name="number"/> of table 0xA0, 0xB0 or 0xC0.</summary>
-    public static void Vector(CpuContext c, IMemory m, uint table, uint number)
+    internal static void Vector(CpuContext c, IMemory m, uint table, uint number)
     {
         switch (table << 8 | number)
         {

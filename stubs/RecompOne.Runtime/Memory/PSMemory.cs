@@ -8,7 +8,7 @@ namespace RecompOne.Runtime.Memory;
 
 public sealed class PSMemory : IMemory
 {
-    public const uint IStat = 0x1F801070, IMask = 0x1F801074;
+    internal const uint IStat = 0x1F801070, IMask = 0x1F801074;
     private const uint RamSize = 0x200000, ScratchBase = 0x1F800000, IoBase = 0x1F801000, IoEnd = 0x1F803000;
 
     private readonly byte[] _ram = new byte[RamSize];
@@ -65,7 +65,7 @@ public sealed class PSMemory : IMemory
     }
 
     /// <summary>Sets interrupt <paramref name="bit"/> pending in I_STAT.</summary>
-    public void Raise(int bit) => Store(IStat, Load(IStat, 4) | 1u << bit, 4);
+    internal void Raise(int bit) => Store(IStat, Load(IStat, 4) | 1u << bit, 4);
 
     private uint Read(uint address, int size)
     {
