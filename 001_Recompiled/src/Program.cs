@@ -6,6 +6,8 @@ internal class Program
 {
     private static int Main(string[] args)
     {
+        // The disc path is taken from where the user started the game, before the data folder becomes current.
+        args = args.Select(a => a.Length == 0 || a.StartsWith("--", StringComparison.Ordinal) ? a : Path.GetFullPath(a)).ToArray();
         CourierCrisis.Shared.AppPaths.UseDataDirAsCurrent();
         Runtime.DiscValidator = CourierCrisis.Shared.DiscValidation.Validate;
         string? discArg = args.FirstOrDefault(a => !a.StartsWith("--", StringComparison.Ordinal));

@@ -37,6 +37,8 @@ internal static partial class Program
             return Check(args);
         }
 
+        // The disc path is taken from where the user started the launcher, before the data folder becomes current.
+        args = args.Select(a => a.Length == 0 || a.StartsWith("--", StringComparison.Ordinal) ? a : Path.GetFullPath(a)).ToArray();
         AppPaths.UseDataDirAsCurrent();
         Settings.EnsureLoaded();
 

@@ -83,7 +83,9 @@ public class GameStartTests
         string chd = Path.Combine(dir, "start.chd");
         Process.Start("chdman", ["createcd", "-i", cue, "-o", chd])!.WaitForExit();
 
-        foreach (var (arg, mounted) in new[] { (cue, cue), (bin, bin), (chd, Path.Combine(AppPaths.EnsureDataDir(), "start.cue")) })
+        // A relative path is taken from where the game was started.
+        Directory.SetCurrentDirectory(dir);
+        foreach (var (arg, mounted) in new[] { ("usa.cue", cue), (bin, bin), (chd, Path.Combine(AppPaths.EnsureDataDir(), "start.cue")) })
         {
             var run = RunMain(arg);
             Assert.Equal(0, run.Code);
