@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Reflection;
 using System.Text;
 using CourierCrisis.Shared;
 using RecompOne.Runtime;
@@ -40,23 +39,8 @@ public class GameStartTests
     private static string NewDir() => Directory.CreateTempSubdirectory("cc-start-").FullName;
 
     // Program.Main in this process, with what it printed.
-    private static (int Code, string Out, string Err) RunMain(params string[] args)
-    {
-        var (output, error) = (new StringWriter(), new StringWriter());
-        var (stdout, stderr) = (Console.Out, Console.Error);
-        Console.SetOut(output);
-        Console.SetError(error);
-        try
-        {
-            var main = typeof(Entry).Assembly.EntryPoint!;
-            return ((int)main.Invoke(null, BindingFlags.DoNotWrapExceptions, null, [args], null)!, output.ToString(), error.ToString());
-        }
-        finally
-        {
-            Console.SetOut(stdout);
-            Console.SetError(stderr);
-        }
-    }
+    private static (int Code, string Out, string Err) RunMain(params string[] args) =>
+        TestSetup.RunMain(typeof(Entry).Assembly.EntryPoint!, args);
 
     // The built game as a child process, with its data folder under configHome.
     private static (int Code, string Out, string Err) RunGame(string configHome, params string[] args)

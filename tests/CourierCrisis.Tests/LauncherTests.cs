@@ -1,4 +1,3 @@
-using System.Reflection;
 using CourierCrisis.Shared;
 
 namespace CourierCrisis.Tests;
@@ -6,23 +5,8 @@ namespace CourierCrisis.Tests;
 public class LauncherTests
 {
     // The launcher's Main in this process, with what it printed.
-    private static (int Code, string Out, string Err) RunMain(params string[] args)
-    {
-        var (output, error) = (new StringWriter(), new StringWriter());
-        var (stdout, stderr) = (Console.Out, Console.Error);
-        Console.SetOut(output);
-        Console.SetError(error);
-        try
-        {
-            var main = typeof(CourierCrisis.Launcher.Program).GetMethod("Main")!;
-            return ((int)main.Invoke(null, BindingFlags.DoNotWrapExceptions, null, [args], null)!, output.ToString(), error.ToString());
-        }
-        finally
-        {
-            Console.SetOut(stdout);
-            Console.SetError(stderr);
-        }
-    }
+    private static (int Code, string Out, string Err) RunMain(params string[] args) =>
+        TestSetup.RunMain(typeof(CourierCrisis.Launcher.Program).GetMethod("Main")!, args);
 
     [Fact]
     public void Check_ValidatesTheImageWithoutAWindow()
