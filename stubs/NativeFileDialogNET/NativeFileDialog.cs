@@ -13,14 +13,9 @@ public enum DialogResult
 public sealed class NativeFileDialog : IDisposable
 {
     private readonly List<string> _filters = [];
-    private bool _selectFile;
 
-    /// <summary>Picks one existing file.</summary>
-    public NativeFileDialog SelectFile()
-    {
-        _selectFile = true;
-        return this;
-    }
+    /// <summary>Picks one existing file, which is what zenity --file-selection does.</summary>
+    public NativeFileDialog SelectFile() => this;
 
     /// <summary>Shows only files with these comma-separated extensions, under <paramref name="name"/>.</summary>
     public NativeFileDialog AddFilter(string name, string extensions)
@@ -44,10 +39,6 @@ public sealed class NativeFileDialog : IDisposable
             RedirectStandardOutput = true,
         };
         psi.ArgumentList.Add("--file-selection");
-        if (!_selectFile)
-        {
-            psi.ArgumentList.Add("--directory");
-        }
         string start = Path.Combine(defaultPath ?? Directory.GetCurrentDirectory(), defaultName ?? "");
         psi.ArgumentList.Add("--filename=" + (defaultName == null ? Path.TrimEndingDirectorySeparator(start) + "/" : start));
         foreach (string filter in _filters)

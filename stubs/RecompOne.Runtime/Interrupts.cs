@@ -27,6 +27,9 @@ public static class Interrupts
     /// <summary>Runs <paramref name="interrupt"/> once, at the next Poll (a device's completion interrupt).</summary>
     public static void Post(Action<CpuContext, IMemory> interrupt) => _posted.Add(interrupt);
 
+    /// <summary>Calls the guest callback at <paramref name="address"/> with <paramref name="a0"/> at the next Poll.</summary>
+    internal static void PostGuest(uint address, uint a0) => Post((c, m) => CallGuest(c, m, address, a0));
+
     /// <summary>Delivers what is due: posted device interrupts, and the VBlank when its time has come.</summary>
     public static void Poll(CpuContext c, IMemory m)
     {

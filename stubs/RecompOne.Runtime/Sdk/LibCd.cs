@@ -52,7 +52,7 @@ public static class LibCd
     /// <summary>CdSearchFile(CdlFILE *fp, char *name): fills fp (position, size, name) and returns it, or 0.</summary>
     public static void CdSearchFile(CpuContext c, IMemory m)
     {
-        string name = ReadString(m, c.A1);
+        string name = Bios.Bios.ReadString(m, c.A1);
         if (m.Cd == null || !m.Cd.Fs.TryFind(name, out int lba, out int size))
         {
             c.V0 = 0;
@@ -168,7 +168,7 @@ public static class LibCd
     private static void Raise(uint callback, uint result)
     {
         if (callback != 0)
-            Interrupts.Post((c, m) => Interrupts.CallGuest(c, m, callback, result, 0));
+            Interrupts.PostGuest(callback, result);
     }
 
     // While the drive reads (ReadN/ReadS), each poll makes the next sector ready.
@@ -197,10 +197,7 @@ public static class LibCd
         if ((_mode & ModeSize1) != 0)
         {
             var raw = new byte[2340];
-            int msf = _lba + 150;
-            raw[0] = Bcd(msf / 4500);
-            raw[1] = Bcd(msf / 75 % 60);
-            raw[2] = Bcd(msf % 75);
+            Msf(_lba).CopyTo(raw, 0);
             raw[3] = 2;
             raw[6] = raw[10] = 0x08;
             data.CopyTo(raw, 12);
@@ -211,12 +208,18 @@ public static class LibCd
         _lba++;
     }
 
-    private static void WritePosition(IMemory m, uint address, int lba)
+    // A sector's position as BCD minute, second and sector, counted from the disc's start (LBA 0 is 00:02:00).
+    private static byte[] Msf(int lba)
     {
         int msf = lba + 150;
-        m.WriteU8(address, Bcd(msf / 4500));
-        m.WriteU8(address + 1, Bcd(msf / 75 % 60));
-        m.WriteU8(address + 2, Bcd(msf % 75));
+        return [Bcd(msf / 4500), Bcd(msf / 75 % 60), Bcd(msf % 75)];
+    }
+
+    private static void WritePosition(IMemory m, uint address, int lba)
+    {
+        byte[] msf = Msf(lba);
+        for (uint i = 0; i < 3; i++)
+            m.WriteU8(address + i, msf[i]);
         m.WriteU8(address + 3, 0);
     }
 
@@ -226,12 +229,4 @@ public static class LibCd
     private static byte Bcd(int v) => (byte)(v / 10 << 4 | v % 10);
 
     private static int FromBcd(byte b) => (b >> 4) * 10 + (b & 0xF);
-
-    private static string ReadString(IMemory m, uint address)
-    {
-        var s = new System.Text.StringBuilder();
-        for (byte b; (b = m.ReadU8(address)) != 0; address++)
-            s.Append((char)b);
-        return s.ToString();
-    }
 }

@@ -61,9 +61,8 @@ public static class LibGpu
     /// <summary>DrawOTag(p): the drawing list is taken; drawing ends at once and the DrawSync callback follows.</summary>
     public static void DrawOTag(CpuContext c, IMemory m)
     {
-        uint callback = _drawSyncCallback;
-        if (callback != 0)
-            Interrupts.Post((c2, m2) => Interrupts.CallGuest(c2, m2, callback, 0, 0));
+        if (_drawSyncCallback != 0)
+            Interrupts.PostGuest(_drawSyncCallback, 0);
     }
 
     public static void DrawPrim(CpuContext c, IMemory m) { }

@@ -14,9 +14,8 @@ public static class LibPress
     /// <summary>DecDCTout(buf, words): the decoded output is taken as delivered.</summary>
     public static void DecDCTout(CpuContext c, IMemory m)
     {
-        uint callback = _outCallback;
-        if (callback != 0)
-            Interrupts.Post((c2, m2) => Interrupts.CallGuest(c2, m2, callback, 0, 0));
+        if (_outCallback != 0)
+            Interrupts.PostGuest(_outCallback, 0);
     }
 
     public static void DecDCTinSync(CpuContext c, IMemory m) => c.V0 = 0;
