@@ -205,7 +205,7 @@ public static partial class Courier_Crisis_game {
         c.V1 = mu.ReadU16(c.V1 + 2);
         c.A3 = c.V0;
         c.V0 = 1662;
-        c.V1 = c.V1 & 3968;
+        c.V1 = c.V1 & 4095;
         if (c.V1 != c.V0) goto L_not1662;
         c.V0 = 1663;
         goto L_done;
