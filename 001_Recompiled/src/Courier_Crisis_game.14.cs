@@ -2251,7 +2251,7 @@ namespace Recompiled
                                             c.V0 += c.V1;
                                             mem.WriteU8(c.A0 + 0xC, (byte)c.V0);
                                             c.V1 = mem.ReadU32(c.S0 + 0x14);
-                                            c.V0 = mem.ReadU32(c.S0 + 0x58);
+                                            c.V0 = mem.ReadU32(c.S1 + 0x12C);
                                             mem.WriteU8(c.V1 + 0xD, (byte)c.V0);
                                             c.V1 = mem.ReadU32(c.S0 + 0x14);
                                             c.V0 = mem.ReadU32(c.S1 + 0x128);
@@ -2409,9 +2409,11 @@ namespace Recompiled
                                             c.V1 = mem.ReadU32(c.S0 + 0x14);
                                             c.V0 = mem.ReadU32(c.S0 + 0x54);
                                             mem.WriteU8(c.V1 + 0x24, (byte)c.V0);
-                                            c.V1 = mem.ReadU32(c.S0 + 0x14);
-                                            c.V0 = mem.ReadU32(c.S1 + 0x12C);
-                                            mem.WriteU8(c.V1 + 0x25, (byte)c.V0);
+                                            c.V0 = mem.ReadU32(c.S0 + 0x58);
+                                            c.V1 = mem.ReadU32(c.S0 + 0x50);
+                                            c.A0 = mem.ReadU32(c.S0 + 0x14);
+                                            c.V0 += c.V1;
+                                            mem.WriteU8(c.A0 + 0x25, (byte)c.V0);
                                             goto PrimitiveReady;
                                         QuarterDFlipV:
                                             c.V1 = mem.ReadU32(c.S0 + 0x14);
