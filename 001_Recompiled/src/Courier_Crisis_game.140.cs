@@ -160,7 +160,7 @@ public static partial class Courier_Crisis_game
             mem.WriteU32(c.V1 + 212, 0);
             mem.WriteU32(c.V1 + 224, 0);
             c.A1 += 1;
-            c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
+            c.V0 = (uint)((int)c.A1 < 3 ? 1 : 0);
             if (c.V0 == 0) { break; }
             c.V1 += 4;
         } while (true);
