@@ -398,7 +398,7 @@ public static partial class Courier_Crisis_game
         c.V0 = p.ReadU8(c.SP + 0x42);
         c.V0 = c.V0 & 0xF;
         c.V0 = c.V0 << 5;
-        c.V0 = c.V0 + c.S6;
+        c.V0 = c.V0 + c.S5;
         c.V0 = c.V0 - 0x1;
         c.V0 = c.V0 + c.S2;
         p.WriteU8(c.S0 + 0x1D, (byte)c.V0);
@@ -410,7 +410,7 @@ public static partial class Courier_Crisis_game
         c.V0 = p.ReadU8(c.SP + 0x42);
         c.V0 = c.V0 & 0xF;
         c.V0 = c.V0 << 5;
-        c.V0 = c.V0 + c.S6;
+        c.V0 = c.V0 + c.S5;
         c.V0 = c.V0 - 0x1;
         c.V0 = c.V0 + c.S2;
         }
