@@ -105,6 +105,8 @@ public static partial class Courier_Crisis_game
                 c.V0 = 45;
                 mem.WriteU8(c.A0, (byte)c.V0);
                 c.A2 = (uint)(c.A0 + 1);
+                c.T3 = (uint)(c.T3 - 1);
+                c.T0 = (uint)(c.T0 - 1);
             }
             c.T0 = (uint)(c.T0 + 1);
         }
