@@ -724,7 +724,7 @@ public static partial class Courier_Crisis_game {
                 }
                 c.V0 = c.T0 - c.V1;
                 c.V0 <<= 16;
-                c.V1 = (uint)(short)mem.ReadU16(c.S1 + 0x8U);
+                c.V1 = (uint)(short)mem.ReadU16(c.S1 + 0x6U);
                 c.A2 = c.V0;
                 c.A3 = (uint)((int)c.V0 >> 31);
                 c.V0 = 0xFF800000U;
