@@ -218,7 +218,17 @@ namespace Recompiled
                                     c.A1 = c.S2;
                                     c.RA = 0x8003_1754u;
                                     func_80014BCC(c, m);
-                                    break;
+                                    c.A1 = 32767u;
+                                    if (c.V0 != 0x8000_0000u)
+                                    {
+                                        c.V0 = 0x800C_0000u;
+                                        c.V0 = memory.ReadU32(c.V0 + 7384u);
+                                        break;
+                                    }
+
+                                    c.V1 = 0x800A_0000u;
+                                    c.V1 = memory.ReadU32(c.V1 + 5260u);
+                                    c.A0 = 384u;
                                 }
                             }
                         }
