@@ -589,7 +589,7 @@ namespace Recompiled
                             c.V1 = p.ReadU32((c.V1 + 3500u));
                             c.T1 = p.ReadU32((c.SP + 96u));
                             c.V1 = p.ReadU32((c.V1 + 64u));
-                            c.T0 = p.ReadU32((c.SP + 80u));
+                            c.T0 = p.ReadU32((c.SP + 64u));
                             c.A3 = p.ReadU32((c.SP + 100u));
                             c.A1 = p.ReadU32((c.SP + 84u));
                             c.V1 = (uint)(c.S4 + c.V1);
@@ -776,7 +776,7 @@ namespace Recompiled
                             c.V1 = p.ReadU32((c.V1 + 64u));
                             c.T0 = p.ReadU32((c.SP + 88u));
                             c.A3 = p.ReadU32((c.SP + 100u));
-                            c.A1 = p.ReadU32((c.SP + 84u));
+                            c.A1 = p.ReadU32((c.SP + 68u));
                             c.V1 = (uint)(c.S4 + c.V1);
                             c.A2 = p.ReadU16((c.V1 + 4u));
                             c.V1 = p.ReadU16((c.V1 + 8u));
@@ -959,7 +959,7 @@ namespace Recompiled
                             c.V1 = p.ReadU32((c.V1 + 3500u));
                             c.T1 = p.ReadU32((c.SP + 104u));
                             c.V1 = p.ReadU32((c.V1 + 64u));
-                            c.T0 = p.ReadU32((c.SP + 88u));
+                            c.T0 = p.ReadU32((c.SP + 72u));
                             c.A1 = p.ReadU32((c.SP + 108u));
                             c.A0 = p.ReadU32((c.SP + 92u));
                             c.V1 = (uint)(c.S4 + c.V1);
