@@ -872,7 +872,7 @@ public static unsafe partial class Courier_Crisis_game
         mem.WriteU32(c.SP + 56, c.T1);
         c.V0 = c.V0 << 16;
         mem.WriteU32(c.SP + 32, c.V0);
-        goto L_tryPoseB;
+        goto L_resolve;
     L_farFallbackB:
         c.T0 = mem.ReadU32(c.S3 + 68);
         mem.WriteU32(c.SP + 32, c.T0);
