@@ -580,7 +580,7 @@ public static partial class Courier_Crisis_game {
         // lui $v0, 0x8015
         c.V0 = 2148139008;
         // lw $v0, 0xDDC($v0)
-        c.V0 = mem.ReadU32(c.V0 + 3532);
+        c.V0 = mem.ReadU32(c.V0 + 3548);
         // lui $at, 0x8020
         c.At = 2148270080;
         // addu $at, $at, $s0
