@@ -81,7 +81,7 @@ public static partial class Courier_Crisis_game
         while (true)
         {
             RecompOne.Runtime.Interrupts.Poll(c, m);
-            c.A0 = mem.ReadU32(c.S1);
+            c.A0 = mem.ReadU32(c.S2);
             c.S1 = c.S1 + 4;
             c.S0 = c.S0 + 1;
             c.RA = 2147681100;
