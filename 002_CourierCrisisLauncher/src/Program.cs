@@ -106,6 +106,9 @@ internal static partial class Program
             catch (Exception ex)
             {
                 Console.Error.WriteLine($"[Launcher] OpenGL {api.Version} unavailable: {ex.Message}");
+                _input?.Dispose();
+                _input = null!;
+                _window?.Dispose();
                 _window = null!;
             }
         }

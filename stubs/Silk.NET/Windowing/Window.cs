@@ -6,7 +6,7 @@ using Silk.NET.Maths;
 
 namespace Silk.NET.Windowing;
 
-public interface IWindow : IGLContextSource
+public interface IWindow : IGLContextSource, IDisposable
 {
     event Action? Load;
     event Action<double>? Render;
@@ -149,6 +149,15 @@ internal sealed class GlfwWindow(WindowOptions options) : IWindow
         {
             _closingRaised = true;
             Closing?.Invoke();
+        }
+    }
+
+    public void Dispose()
+    {
+        if (Handle != 0)
+        {
+            GlfwNative.glfwDestroyWindow(Handle);
+            Handle = 0;
         }
     }
 }
