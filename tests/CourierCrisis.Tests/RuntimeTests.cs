@@ -141,6 +141,22 @@ public class RuntimeTests
     }
 
     [Fact]
+    public void StateBlockSetupClearsItsTwelveWordTableAndNoWordBeyond()
+    {
+        // func_8005E19C clears 4 rows of 3 words from block+188; the word at block+236 lies past them.
+        const uint Header = 0x80100000, Block = 0x80101000;
+        var (c, m) = Boot();
+        m.WriteU32(Block + 188, 1);
+        m.WriteU32(Block + 232, 1);
+        m.WriteU32(Block + 236, 0x12345678);
+        (c.A0, c.A1, c.A2, c.A3) = (0, 0, Header, Block);
+
+        Courier_Crisis_game.func_8005E19C(c, m);
+
+        Assert.Equal((0u, 0u, 0x12345678u), (m.ReadU32(Block + 188), m.ReadU32(Block + 232), m.ReadU32(Block + 236)));
+    }
+
+    [Fact]
     public void BiosStringAndHeapCallsWorkOnGuestRam()
     {
         var (c, m) = Boot();
