@@ -6,11 +6,11 @@ public static partial class Courier_Crisis_game
 {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CF8C(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 40;
-    alias.WriteU32(c.SP+32, c.S0);
+    mem.WriteU32(c.SP+32, c.S0);
     c.S0 = c.A0;
-    alias.WriteU32(c.SP+36, c.RA);
+    mem.WriteU32(c.SP+36, c.RA);
     c.A0 = c.A1;
     c.RA = 2147995556;
     func_8007CE0C(c, m);
@@ -22,22 +22,22 @@ public static void func_8007CF8C(CpuContext c, IMemory m) {
     c.A1 = 0;
     c.A2 = 255;
     c.A3 = 255;
-    alias.WriteU32(c.SP+16, c.V1);
-    alias.WriteU32(c.SP+20, c.V0);
-    alias.WriteU32(c.SP+24, 0);
+    mem.WriteU32(c.SP+16, c.V1);
+    mem.WriteU32(c.SP+20, c.V0);
+    mem.WriteU32(c.SP+24, 0);
     c.RA = 2147995604;
     func_8007CCA0(c, m);
-    c.RA = alias.ReadU32(c.SP+36);
-    c.S0 = alias.ReadU32(c.SP+32);
+    c.RA = mem.ReadU32(c.SP+36);
+    c.S0 = mem.ReadU32(c.SP+32);
     c.SP += 40;
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CFE8(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 24;
-    alias.WriteU32(c.SP+16, c.RA);
+    mem.WriteU32(c.SP+16, c.RA);
     c.A0 <<= 16;
     c.A0 = (uint)((int)c.A0 >> 16);
     c.A1 = 0;
@@ -45,26 +45,26 @@ public static void func_8007CFE8(CpuContext c, IMemory m) {
     c.A3 = 255;
     c.RA = 2147995656;
     func_8007CD88(c, m);
-    c.RA = alias.ReadU32(c.SP+16);
+    c.RA = mem.ReadU32(c.SP+16);
     c.SP += 24;
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007D018(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 48;
-    alias.WriteU32(c.SP+36, c.S1);
+    mem.WriteU32(c.SP+36, c.S1);
     c.S1 = c.A0;
-    alias.WriteU32(c.SP+40, c.S2);
+    mem.WriteU32(c.SP+40, c.S2);
     c.S2 = c.A1;
     c.V0 = (int)c.S2 < 1025 ? 1U : 0U;
-    alias.WriteU32(c.SP+44, c.RA);
+    mem.WriteU32(c.SP+44, c.RA);
     if (c.V0 != 0) {
-        alias.WriteU32(c.SP+32, c.S0);
+        mem.WriteU32(c.SP+32, c.S0);
         goto branch_0;
     }
-    alias.WriteU32(c.SP+32, c.S0);
+    mem.WriteU32(c.SP+32, c.S0);
     c.S0 = 3;
     goto branch_1;
     branch_0:
@@ -117,9 +117,9 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     c.V1 = (uint)((int)c.V1 + (int)c.V0);
     c.V0 = c.S0 << 2;
     c.V0 = (uint)((int)c.V0 + (int)c.V1);
-    c.V1 = alias.ReadU32(c.V0+0);
+    c.V1 = mem.ReadU32(c.V0+0);
     c.V0 = 2148139008;
-    c.V0 = alias.ReadU32(c.V0+3532);
+    c.V0 = mem.ReadU32(c.V0+3532);
     c.V0 = c.V0 < c.V1 ? 1U : 0U;
     if (c.V0 != 0) {
         c.V0 = 12;
@@ -131,14 +131,14 @@ public static void func_8007D018(CpuContext c, IMemory m) {
         c.RA = 2147995856;
         func_80084E2C(c, m);
         c.V1 = 2148139008;
-        c.V1 = alias.ReadU32(c.V1+3532);
+        c.V1 = mem.ReadU32(c.V1+3532);
         c.A0 = c.S0 << 2;
         c.V0 = (uint)(c.V0 & 7);
         c.V1 = (uint)((int)c.V1 + (int)c.V0);
         c.V1 = (uint)((int)c.V1 + 16);
         c.At = 2148204544;
         c.At = (uint)((int)c.At + (int)c.A0);
-        alias.WriteU32(c.At-25048, c.V1);
+        mem.WriteU32(c.At-25048, c.V1);
         c.V1 = 7;
     } else {
         c.RA = 2147995908;
@@ -148,13 +148,13 @@ public static void func_8007D018(CpuContext c, IMemory m) {
         c.V1 = c.S1 << 4;
         c.V1 = (uint)((int)c.V1 + (int)c.A0);
         c.A0 = 2148139008;
-        c.A0 = alias.ReadU32(c.A0+3532);
+        c.A0 = mem.ReadU32(c.A0+3532);
         c.A1 = c.S0 << 2;
         c.A1 = (uint)((int)c.A1 + (int)c.V1);
         c.V0 = (uint)(c.V0 & 63);
         c.A0 = (uint)((int)c.A0 + (int)c.V0);
         c.A0 = (uint)((int)c.A0 + 32);
-        alias.WriteU32(c.A1+0, c.A0);
+        mem.WriteU32(c.A1+0, c.A0);
         c.V1 = 7;
     }
     if (c.S1 == c.V1) {
@@ -207,7 +207,7 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     c.V0 = (uint)((int)c.V0 << 1);
     c.At = 2148139008;
     c.At = (uint)((int)c.At + (int)c.V0);
-    c.S0 = alias.ReadU16(c.At-28508);
+    c.S0 = mem.ReadU16(c.At-28508);
     c.A3 = 255;
     c.RA = 2147996108;
     func_8007CD88(c, m);
@@ -220,9 +220,9 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     c.V1 = 6000;
     c.V0 <<= 16;
     c.V0 = (uint)((int)c.V0 >> 16);
-    alias.WriteU32(c.SP+16, c.V1);
-    alias.WriteU32(c.SP+20, c.V0);
-    alias.WriteU32(c.SP+24, 0);
+    mem.WriteU32(c.SP+16, c.V1);
+    mem.WriteU32(c.SP+20, c.V0);
+    mem.WriteU32(c.SP+24, 0);
     c.A0 = c.S0 << 16;
     c.A0 = (uint)((int)c.A0 >> 16);
     c.RA = 2147996164;
@@ -271,7 +271,7 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     c.V0 = (uint)((int)c.V0 << 1);
     c.At = 2148139008;
     c.At = (uint)((int)c.At + (int)c.V0);
-    c.A0 = (uint)(short)alias.ReadU16(c.At-28492);
+    c.A0 = (uint)(short)mem.ReadU16(c.At-28492);
     goto branch_19;
     branch_18:
     if (c.S1 != c.V0) {
@@ -298,7 +298,7 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     c.V0 = (uint)((int)c.V0 << 1);
     c.At = 2148139008;
     c.At = (uint)((int)c.At + (int)c.V0);
-    c.A0 = (uint)(short)alias.ReadU16(c.At-28500);
+    c.A0 = (uint)(short)mem.ReadU16(c.At-28500);
     goto branch_22;
     branch_21:
     if (c.S1 != c.V0) {
@@ -338,7 +338,7 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     branch_23:
     c.At = 2148139008;
     c.At = (uint)((int)c.At + (int)c.V0);
-    c.A0 = (uint)(short)alias.ReadU16(c.At-28552);
+    c.A0 = (uint)(short)mem.ReadU16(c.At-28552);
     branch_25:
     branch_22:
     branch_19:
@@ -349,25 +349,25 @@ public static void func_8007D018(CpuContext c, IMemory m) {
     branch_26:
     branch_14:
     branch_11:
-    c.RA = alias.ReadU32(c.SP+44);
-    c.S2 = alias.ReadU32(c.SP+40);
-    c.S1 = alias.ReadU32(c.SP+36);
-    c.S0 = alias.ReadU32(c.SP+32);
+    c.RA = mem.ReadU32(c.SP+44);
+    c.S2 = mem.ReadU32(c.SP+40);
+    c.S1 = mem.ReadU32(c.SP+36);
+    c.S0 = mem.ReadU32(c.SP+32);
     c.SP += 48;
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007D368(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 40;
-    alias.WriteU32(c.SP+32, c.S0);
+    mem.WriteU32(c.SP+32, c.S0);
     c.S0 = c.A0 << 16;
     c.S0 = (uint)((int)c.S0 >> 16);
     c.A0 = c.S0;
     c.A1 = 0;
     c.A2 = 3;
-    alias.WriteU32(c.SP+36, c.RA);
+    mem.WriteU32(c.SP+36, c.RA);
     c.A3 = 255;
     c.RA = 2147996560;
     func_8007CD88(c, m);
@@ -376,54 +376,54 @@ public static void func_8007D368(CpuContext c, IMemory m) {
     c.A2 = 3;
     c.A3 = 255;
     c.V0 = 6000;
-    alias.WriteU32(c.SP+16, c.V0);
+    mem.WriteU32(c.SP+16, c.V0);
     c.V0 = 255;
-    alias.WriteU32(c.SP+20, c.V0);
-    alias.WriteU32(c.SP+24, 0);
+    mem.WriteU32(c.SP+20, c.V0);
+    mem.WriteU32(c.SP+24, 0);
     c.RA = 2147996600;
     func_8007CCA0(c, m);
-    c.RA = alias.ReadU32(c.SP+36);
-    c.S0 = alias.ReadU32(c.SP+32);
+    c.RA = mem.ReadU32(c.SP+36);
+    c.S0 = mem.ReadU32(c.SP+32);
     c.SP += 40;
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007D3CC(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 24;
-    alias.WriteU32(c.SP+16, c.RA);
-    c.A1 = alias.ReadU8(c.A0+20);
+    mem.WriteU32(c.SP+16, c.RA);
+    c.A1 = mem.ReadU8(c.A0+20);
     c.A0 = 4294967295;
     c.A2 = 255;
     c.A3 = 255;
     c.RA = 2147996648;
     func_8007F598(c, m);
-    c.RA = alias.ReadU32(c.SP+16);
+    c.RA = mem.ReadU32(c.SP+16);
     c.SP += 24;
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007D3F8(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
-    c.V0 = alias.ReadU32(c.GP+1432);
+    var mem = (PSMemory)m;
+    c.V0 = mem.ReadU32(c.GP+1432);
     if (c.V0 != 0) {
-        c.V0 = alias.ReadU32(c.GP+1372);
+        c.V0 = mem.ReadU32(c.GP+1372);
         if (c.A3 == c.V0) {
-            c.T0 = alias.ReadU16(c.GP+1376);
-            c.V0 = alias.ReadU16(c.GP+1380);
-            c.T1 = alias.ReadU16(c.GP+1384);
-            alias.WriteU16(c.A0, (ushort)c.T0);
+            c.T0 = mem.ReadU16(c.GP+1376);
+            c.V0 = mem.ReadU16(c.GP+1380);
+            c.T1 = mem.ReadU16(c.GP+1384);
+            mem.WriteU16(c.A0, (ushort)c.T0);
             goto branch_27;
         }
     }
-    c.T0 = (uint)(short)alias.ReadU16(c.A3+14);
+    c.T0 = (uint)(short)mem.ReadU16(c.A3+14);
     c.V0 = (uint)(c.T0 < 2048 ? 1 : 0);
     if (c.V0 == 0) {
         c.T0 = 2047;
     }
-    c.V0 = alias.ReadU32(c.GP+1428);
+    c.V0 = mem.ReadU32(c.GP+1428);
     c.V1 = 2047;
     c.V1 = (uint)((int)c.V1 - (int)c.T0);
     c.V1 = (uint)((int)c.V1 >> 3);
@@ -442,41 +442,41 @@ public static void func_8007D3F8(CpuContext c, IMemory m) {
     }
     c.T0 = 6000;
     c.T1 = 0;
-    alias.WriteU32(c.GP+1372, c.A3);
-    alias.WriteU16(c.GP+1376, (ushort)c.T0);
-    alias.WriteU16(c.GP+1384, (ushort)0);
+    mem.WriteU32(c.GP+1372, c.A3);
+    mem.WriteU16(c.GP+1376, (ushort)c.T0);
+    mem.WriteU16(c.GP+1384, (ushort)0);
     c.V0 = 1;
-    alias.WriteU32(c.GP+1432, c.V0);
+    mem.WriteU32(c.GP+1432, c.V0);
     c.T2 = c.HI;
     c.V0 = (uint)((int)c.T2 + (int)c.V1);
     c.V0 = (uint)((int)c.V0 >> 7);
     c.V1 = (uint)((int)c.V1 >> 31);
     c.V0 = (uint)((int)c.V0 - (int)c.V1);
-    alias.WriteU16(c.GP+1380, (ushort)c.V0);
-    alias.WriteU16(c.A0, (ushort)c.T0);
+    mem.WriteU16(c.GP+1380, (ushort)c.V0);
+    mem.WriteU16(c.A0, (ushort)c.T0);
     branch_27:
-    alias.WriteU16(c.A1, (ushort)c.V0);
-    alias.WriteU16(c.A2, (ushort)c.T1);
+    mem.WriteU16(c.A1, (ushort)c.V0);
+    mem.WriteU16(c.A2, (ushort)c.T1);
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007D4AC(CpuContext c, IMemory m) {
-    var alias = (PSMemory)m;
+    var mem = (PSMemory)m;
     c.SP -= 48;
-    alias.WriteU32(c.SP+32, c.S4);
+    mem.WriteU32(c.SP+32, c.S4);
     c.S4 = c.A0;
-    alias.WriteU32(c.SP+28, c.S3);
+    mem.WriteU32(c.SP+28, c.S3);
     c.S3 = c.A3;
-    alias.WriteU32(c.SP+44, c.RA);
-    alias.WriteU32(c.SP+40, c.S6);
-    alias.WriteU32(c.SP+36, c.S5);
-    alias.WriteU32(c.SP+24, c.S2);
-    alias.WriteU32(c.SP+20, c.S1);
-    alias.WriteU32(c.SP+16, c.S0);
-    c.V1 = (uint)(short)alias.ReadU16(c.S3+14);
+    mem.WriteU32(c.SP+44, c.RA);
+    mem.WriteU32(c.SP+40, c.S6);
+    mem.WriteU32(c.SP+36, c.S5);
+    mem.WriteU32(c.SP+24, c.S2);
+    mem.WriteU32(c.SP+20, c.S1);
+    mem.WriteU32(c.SP+16, c.S0);
+    c.V1 = (uint)(short)mem.ReadU16(c.S3+14);
     c.S5 = c.A1;
-    c.A0 = alias.ReadU32(c.S3+8);
+    c.A0 = mem.ReadU32(c.S3+8);
     c.V0 = (uint)(c.V1 < 2048 ? 1 : 0);
     if (c.V0 != 0) {
         c.S6 = c.A2;
@@ -490,8 +490,8 @@ public static void func_8007D4AC(CpuContext c, IMemory m) {
     c.V0 = (uint)((int)c.V0 >> 3);
     c.At = 2148139008;
     c.At = (uint)((int)c.At + (int)c.V0);
-    c.V0 = alias.ReadU8(c.At-28484);
-    c.V1 = alias.ReadU32(c.GP+1428);
+    c.V0 = mem.ReadU8(c.At-28484);
+    c.V1 = mem.ReadU32(c.GP+1428);
     {
         var product = (long)(int)c.V0 * (long)(int)c.V1;
         c.LO = (uint)product;
@@ -510,8 +510,8 @@ public static void func_8007D4AC(CpuContext c, IMemory m) {
     c.V1 = (uint)((int)c.V1 >> 7);
     c.V0 = (uint)((int)c.V0 >> 31);
     c.S2 = c.V1 - c.V0;
-    c.V0 = alias.ReadU32(c.A0+8);
-    c.V1 = alias.ReadU32(c.A0+12);
+    c.V0 = mem.ReadU32(c.A0+8);
+    c.V1 = mem.ReadU32(c.A0+12);
     if ((int)c.V0 >= 0) {
         c.A1 = c.V0;
         goto branch_29;
@@ -538,13 +538,13 @@ public static void func_8007D4AC(CpuContext c, IMemory m) {
     c.V0 = (uint)((int)c.A1 >> 1);
     c.V0 = (uint)((int)c.V1 + (int)c.V0);
     branch_32:
-    c.A1 = alias.ReadU32(c.GP+764);
+    c.A1 = mem.ReadU32(c.GP+764);
     c.V1 = (uint)((int)c.V0 >> 8);
     c.V0 = (uint)((int)c.A1 < (int)c.V1 ? 1 : 0);
     if (c.V0 != 0) {
         c.V1 = c.A1;
     }
-    c.V0 = alias.ReadU32(c.GP+760);
+    c.V0 = mem.ReadU32(c.GP+760);
     {
         var product = (long)(int)c.V1 * (long)(int)c.V0;
         c.LO = (uint)product;

@@ -37,19 +37,19 @@ public static partial class Courier_Crisis_game {
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdSetDebug_game(CpuContext c, IMemory m) {
-        PSMemory fs = (PSMemory)m;
+        PSMemory mem = (PSMemory)m;
         c.V0 = 0x800A_0000;
         // lw            $v0, 0x988($v0)
-        c.V0 = fs.ReadU32(c.V0 + 0x988);
+        c.V0 = mem.ReadU32(c.V0 + 0x988);
         c.At = 0x800A_0000;
         // sw          $a0, 0x988($at)
-        fs.WriteU32(c.At + 0x988, c.A0);
+        mem.WriteU32(c.At + 0x988, c.A0);
         return;
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdComstr_game(CpuContext c, IMemory m) {
-        PSMemory fs = (PSMemory)m;
+        PSMemory mem = (PSMemory)m;
         c.A0 = c.A0 & 0xFF;
         // sltiu        $v0, $a0, 0x1C
         c.V0 = (c.A0 < 0x1C) ? 1u : 0u;
@@ -65,7 +65,7 @@ public static partial class Courier_Crisis_game {
             // addu        $at, $at, $v0
             c.At = c.At + c.V0;
             // lw            $v0, 0x9A4($at)
-            c.V0 = fs.ReadU32(c.At + 0x9A4);
+            c.V0 = mem.ReadU32(c.At + 0x9A4);
             return;
         }
         c.V0 = 0x8001_0000;
@@ -75,7 +75,7 @@ public static partial class Courier_Crisis_game {
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdIntstr_game(CpuContext c, IMemory m) {
-        PSMemory fs = (PSMemory)m;
+        PSMemory mem = (PSMemory)m;
         c.A0 = c.A0 & 0xFF;
         // sltiu        $v0, $a0, 0x7
         c.V0 = (c.A0 < 0x7) ? 1u : 0u;
@@ -91,7 +91,7 @@ public static partial class Courier_Crisis_game {
             // addu        $at, $at, $v0
             c.At = c.At + c.V0;
             // lw            $v0, 0xA24($at)
-            c.V0 = fs.ReadU32(c.At + 0xA24);
+            c.V0 = mem.ReadU32(c.At + 0xA24);
             return;
         }
         c.V0 = 0x8001_0000;
@@ -167,7 +167,7 @@ public static partial class Courier_Crisis_game {
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdIntToPos_game(CpuContext c, IMemory m) {
-        PSMemory fs = (PSMemory)m;
+        PSMemory mem = (PSMemory)m;
         c.V1 = 0x1B4E_0000;
         // ori         $v1, $v1, 0x81B5
         c.V1 = c.V1 | 0x81B5;
@@ -239,7 +239,7 @@ public static partial class Courier_Crisis_game {
         c.LO = (uint)t5;
         c.HI = (uint)(t5 >> 32);
         // sb              $a2, 0x2($v0)
-        fs.WriteU8(c.V0 + 0x2, (byte)c.A2);
+        mem.WriteU8(c.V0 + 0x2, (byte)c.A2);
         c.A0 = (uint)((int)c.T3 >> 2);
         // subu        $a0, $a0, $v1
         c.A0 = c.A0 - c.V1;
@@ -252,7 +252,7 @@ public static partial class Courier_Crisis_game {
         c.A1 = c.A1 + c.A3;
         c.V1 = (uint)((int)c.T0 >> 31);
         // sb              $a1, 0x1($v0)
-        fs.WriteU8(c.V0 + 0x1, (byte)c.A1);
+        mem.WriteU8(c.V0 + 0x1, (byte)c.A1);
         c.T1 = c.HI;
         c.A0 = (uint)((int)c.T1 >> 2);
         // subu        $a0, $a0, $v1
@@ -265,15 +265,15 @@ public static partial class Courier_Crisis_game {
         // addu        $a1, $a1, $t0
         c.A1 = c.A1 + c.T0;
         // sb            $a1, 0x0($v0)
-        fs.WriteU8(c.V0 + 0x0, (byte)c.A1);
+        mem.WriteU8(c.V0 + 0x0, (byte)c.A1);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdPosToInt_game(CpuContext c, IMemory m) {
-        PSMemory fs = (PSMemory)m;
-        c.V1 = fs.ReadU8(c.A0);
+        PSMemory mem = (PSMemory)m;
+        c.V1 = mem.ReadU8(c.A0);
         // lbu         $a2, 0x1($a0)
-        c.A2 = fs.ReadU8(c.A0 + 0x1);
+        c.A2 = mem.ReadU8(c.A0 + 0x1);
         c.A1 = c.V1 >> 4;
         c.V0 = c.A1 << 2;
         c.V0 = c.V0 + c.A1;
@@ -297,7 +297,7 @@ public static partial class Courier_Crisis_game {
         c.V1 = c.A1 << 2;
         c.V1 = c.V1 + c.A1;
         c.V0 = c.V1 << 4;
-        c.A1 = fs.ReadU8(c.A0 + 0x2);
+        c.A1 = mem.ReadU8(c.A0 + 0x2);
         // subu        $v0, $v0, $v1
         c.V0 = c.V0 - c.V1;
         c.A0 = c.A1 >> 4;
