@@ -20,7 +20,7 @@ public static partial class Courier_Crisis_game
         c.V1 = c.T3 + c.S4;
         if (c.S5 != 0)
         {
-            c.V0 = _mu8(a, 0 + c.S5);
+            c.V0 = a.ReadU8(0 + c.S5);
             if ((int)c.V0 <= 0)
             {
                 c.S4 = 0;
@@ -31,47 +31,47 @@ public static partial class Courier_Crisis_game
                 c.V0 = c.A2 << 3;
                 c.V0 = c.V0 + c.S5;
                 c.V0 = c.V0 + 2;
-                _mu32(a, c.SP + 104, c.V0);
+                a.WriteU32(c.SP + 104, c.V0);
                 while (true)
                 {
                     RecompOne.Runtime.Interrupts.Poll(c, m);
-                    c.T4 = _mu32(a, c.SP + 104);
-                    c.A0 = _mu16(a, 0 + c.T4);
-                    c.V0 = _mu32(a, c.S6 + 100);
-                    c.V1 = _mu32(a, c.V0 + 4);
+                    c.T4 = a.ReadU32(c.SP + 104);
+                    c.A0 = a.ReadU16(0 + c.T4);
+                    c.V0 = a.ReadU32(c.S6 + 100);
+                    c.V1 = a.ReadU32(c.V0 + 4);
                     c.V0 = c.A0 << 3;
                     c.V0 = c.V0 + c.A0;
                     c.V0 = c.V0 << 2;
                     c.S0 = c.V1 + c.V0;
                     c.V1 = c.S0 + 4;
-                    c.V0 = _mu32(a, c.S0);
+                    c.V0 = a.ReadU32(c.S0);
                     if (c.V0 != c.V1)
                     {
-                        c.A0 = _mu32(a, c.S0 + 8);
-                        c.V0 = _mu32(a, c.A0 + 88);
+                        c.A0 = a.ReadU32(c.S0 + 8);
+                        c.V0 = a.ReadU32(c.A0 + 88);
                         c.V0 = c.V0 & 14;
                         if (c.V0 == 0)
                         {
-                            _mu32(a, c.SP + 16, c.A0);
+                            a.WriteU32(c.SP + 16, c.A0);
                         }
                         else
                         {
-                            _mu32(a, c.SP + 16, c.A0);
-                            c.V0 = (uint)(sbyte)_mu8(a, c.A0 + 35);
+                            a.WriteU32(c.SP + 16, c.A0);
+                            c.V0 = (uint)(sbyte)a.ReadU8(c.A0 + 35);
                             c.V0 = c.V0 << 1;
                             c.V0 = c.V0 + c.S0;
-                            c.A1 = _mu16(a, c.V0 + 12);
-                            c.V0 = _mu32(a, c.S6 + 100);
-                            c.V1 = _mu32(a, c.V0 + 0);
+                            c.A1 = a.ReadU16(c.V0 + 12);
+                            c.V0 = a.ReadU32(c.S6 + 100);
+                            c.V1 = a.ReadU32(c.V0 + 0);
                             c.V0 = c.A1 << 1;
                             c.V0 = c.V0 + c.A1;
                             c.V0 = c.V0 << 2;
                             c.S1 = c.V1 + c.V0;
-                            c.V1 = _mu8(a, c.S1 + 1);
+                            c.V1 = a.ReadU8(c.S1 + 1);
                             c.V0 = 2;
                             if (c.V1 == c.V0)
                             {
-                                c.T4 = _mu32(a, c.SP + 72);
+                                c.T4 = a.ReadU32(c.SP + 72);
                                 if (c.T4 != 0) { goto l_firstNext; }
                             }
                             if (c.V1 != 0)
@@ -80,17 +80,17 @@ public static partial class Courier_Crisis_game
                                 goto l_done;
                             }
                             c.V0 = 0;
-                            c.T4 = _mu32(a, c.SP + 56);
+                            c.T4 = a.ReadU32(c.SP + 56);
                             if (c.T4 != 0) { goto l_firstNext; }
                             goto l_done;
                         }
-                        c.T4 = _mu32(a, c.SP + 64);
+                        c.T4 = a.ReadU32(c.SP + 64);
                         if (c.T4 != 0)
                         {
                             c.A1 = c.S0;
                             c.RA = 0x800401EC;
                             func_8003E370(c, m);
-                            c.A0 = _mu32(a, c.SP + 16);
+                            c.A0 = a.ReadU32(c.SP + 16);
                             c.S2 = c.V0;
                             c.RA = 0x800401F8;
                             func_8003E218(c, m);
@@ -101,27 +101,27 @@ public static partial class Courier_Crisis_game
                             c.V0 = c.V0 << 1;
                             c.At = 2148073472u;
                             c.At += c.V0;
-                            c.V0 = (uint)(short)_mu16(a, 29876 + c.At);
+                            c.V0 = (uint)(short)a.ReadU16(29876 + c.At);
                             c.V0 = c.V0 + 360;
                             c.V0 = ((int)c.S2 < (int)c.V0) ? 1u : 0u;
                             if (c.V0 != 0)
                             {
-                                c.A0 = _mu32(a, c.SP + 16);
-                                c.V0 = _mu32(a, c.A0 + 88);
+                                c.A0 = a.ReadU32(c.SP + 16);
+                                c.V0 = a.ReadU32(c.A0 + 88);
                                 c.V0 = c.V0 & 1;
                                 if (c.V0 != 0)
                                 {
-                                    c.V0 = (uint)(sbyte)_mu8(a, c.A0 + 35);
+                                    c.V0 = (uint)(sbyte)a.ReadU8(c.A0 + 35);
                                     c.V0 = c.V0 << 1;
                                     c.V0 = c.V0 + c.S0;
-                                    c.A1 = _mu16(a, c.V0 + 12);
-                                    c.V0 = _mu32(a, c.S6 + 100);
-                                    c.V1 = _mu32(a, c.V0 + 0);
+                                    c.A1 = a.ReadU16(c.V0 + 12);
+                                    c.V0 = a.ReadU32(c.S6 + 100);
+                                    c.V1 = a.ReadU32(c.V0 + 0);
                                     c.V0 = c.A1 << 1;
                                     c.V0 = c.V0 + c.A1;
                                     c.V0 = c.V0 << 2;
                                     c.S1 = c.V1 + c.V0;
-                                    c.V1 = _mu8(a, c.S1 + 1);
+                                    c.V1 = a.ReadU8(c.S1 + 1);
                                     c.V0 = 1;
                                     if (c.V1 != c.V0)
                                     {
@@ -132,7 +132,7 @@ public static partial class Courier_Crisis_game
                                     c.A1 = c.S0;
                                     c.RA = 0x80040290;
                                     func_8003E510(c, m);
-                                    c.T4 = _mu32(a, c.SP + 172);
+                                    c.T4 = a.ReadU32(c.SP + 172);
                                     c.A0 = c.V0 - 180;
                                     c.V0 = ((int)c.A0 < (int)c.T4) ? 1u : 0u;
                                     if (c.V0 != 0)
@@ -141,7 +141,7 @@ public static partial class Courier_Crisis_game
                                         goto l_done;
                                     }
                                     c.V0 = 0;
-                                    c.T4 = _mu32(a, c.SP + 168);
+                                    c.T4 = a.ReadU32(c.SP + 168);
                                     c.V0 = ((int)c.T4 < (int)c.S3) ? 1u : 0u;
                                     if (c.V0 != 0)
                                     {
@@ -149,14 +149,14 @@ public static partial class Courier_Crisis_game
                                     }
                                     if (c.S3 == c.T4 && c.S3 == 0)
                                     {
-                                        c.T4 = _mu32(a, c.SP + 24);
-                                        c.V0 = _mu32(a, c.SP + 16);
-                                        c.V1 = _mu16(a, c.T4 + 40);
-                                        c.V0 = _mu16(a, c.V0 + 40);
+                                        c.T4 = a.ReadU32(c.SP + 24);
+                                        c.V0 = a.ReadU32(c.SP + 16);
+                                        c.V1 = a.ReadU16(c.T4 + 40);
+                                        c.V0 = a.ReadU16(c.V0 + 40);
                                         c.V1 = (c.V1 < c.V0) ? 1u : 0u;
                                         if (c.V1 != 0)
                                         {
-                                            c.T4 = _mu32(a, c.SP + 172);
+                                            c.T4 = a.ReadU32(c.SP + 172);
                                             if (c.A0 == c.T4)
                                             {
                                                 c.V0 = 0;
@@ -169,21 +169,21 @@ public static partial class Courier_Crisis_game
                             }
                         }
                     l_firstNext:
-                        c.T4 = _mu32(a, c.SP + 104);
+                        c.T4 = a.ReadU32(c.SP + 104);
                     }
-                    c.V0 = _mu8(a, 0 + c.S5);
+                    c.V0 = a.ReadU8(0 + c.S5);
                     c.S4 = c.S4 + 1;
                     c.T4 = c.T4 + 2;
                     c.V0 = ((int)c.S4 < (int)c.V0) ? 1u : 0u;
                     if (c.V0 == 0) { break; }
-                    _mu32(a, c.SP + 104, c.T4);
+                    a.WriteU32(c.SP + 104, c.T4);
                 }
-                _mu32(a, c.SP + 104, c.T4);
+                a.WriteU32(c.SP + 104, c.T4);
             }
         }
         if (c.S7 != 0)
         {
-            c.V0 = _mu8(a, 0 + c.S7);
+            c.V0 = a.ReadU8(0 + c.S7);
             if ((int)c.V0 <= 0)
             {
                 c.S4 = 0;
@@ -191,48 +191,48 @@ public static partial class Courier_Crisis_game
             else
             {
                 c.S4 = 0;
-                c.T4 = _mu32(a, c.SP + 40);
+                c.T4 = a.ReadU32(c.SP + 40);
                 c.V0 = c.T4 << 3;
                 c.V0 = c.V0 + c.S7;
                 c.S3 = c.V0 + 2;
                 while (true)
                 {
                     RecompOne.Runtime.Interrupts.Poll(c, m);
-                    c.A0 = _mu16(a, 0 + c.S3);
-                    c.V0 = _mu32(a, c.S6 + 100);
-                    c.V1 = _mu32(a, c.V0 + 4);
+                    c.A0 = a.ReadU16(0 + c.S3);
+                    c.V0 = a.ReadU32(c.S6 + 100);
+                    c.V1 = a.ReadU32(c.V0 + 4);
                     c.V0 = c.A0 << 3;
                     c.V0 = c.V0 + c.A0;
                     c.V0 = c.V0 << 2;
                     c.S0 = c.V1 + c.V0;
                     c.V1 = c.S0 + 4;
-                    c.V0 = _mu32(a, c.S0);
+                    c.V0 = a.ReadU32(c.S0);
                     if (c.V0 != c.V1)
                     {
-                        c.V1 = _mu32(a, c.S0 + 8);
-                        c.V0 = _mu32(a, c.V1 + 88);
+                        c.V1 = a.ReadU32(c.S0 + 8);
+                        c.V0 = a.ReadU32(c.V1 + 88);
                         c.V0 = c.V0 & 15;
                         if (c.V0 == 0)
                         {
-                            _mu32(a, c.SP + 16, c.V1);
+                            a.WriteU32(c.SP + 16, c.V1);
                             c.S1 = 0;
                         }
                         else
                         {
-                            _mu32(a, c.SP + 16, c.V1);
-                            c.V0 = (uint)(sbyte)_mu8(a, c.V1 + 35);
+                            a.WriteU32(c.SP + 16, c.V1);
+                            c.V0 = (uint)(sbyte)a.ReadU8(c.V1 + 35);
                             c.V0 = c.V0 << 1;
                             c.V0 = c.V0 + c.S0;
-                            c.A1 = _mu16(a, c.V0 + 12);
-                            c.V0 = _mu32(a, c.S6 + 100);
-                            c.V1 = _mu32(a, c.V0 + 0);
+                            c.A1 = a.ReadU16(c.V0 + 12);
+                            c.V0 = a.ReadU32(c.S6 + 100);
+                            c.V1 = a.ReadU32(c.V0 + 0);
                             c.V0 = c.A1 << 1;
                             c.V0 = c.V0 + c.A1;
                             c.V0 = c.V0 << 2;
                             c.S1 = c.V1 + c.V0;
                         }
-                        c.A0 = _mu32(a, c.SP + 16);
-                        c.V0 = _mu32(a, c.A0 + 88);
+                        c.A0 = a.ReadU32(c.SP + 16);
+                        c.V0 = a.ReadU32(c.A0 + 88);
                         c.V0 = c.V0 & 14;
                         if (c.V0 == 0)
                         {
@@ -241,7 +241,7 @@ public static partial class Courier_Crisis_game
                         else
                         {
                             c.V0 = 2;
-                            c.V1 = _mu8(a, c.S1 + 1);
+                            c.V1 = a.ReadU8(c.S1 + 1);
                             if (c.V1 == c.V0)
                             {
                                 c.V0 = 0;
@@ -250,13 +250,13 @@ public static partial class Courier_Crisis_game
                             c.V0 = 0;
                             goto l_done;
                         }
-                        c.T4 = _mu32(a, c.SP + 72);
+                        c.T4 = a.ReadU32(c.SP + 72);
                         if (c.T4 != 0)
                         {
                             c.A1 = c.S0;
                             c.RA = 0x80040414;
                             func_8003E370(c, m);
-                            c.A0 = _mu32(a, c.SP + 16);
+                            c.A0 = a.ReadU32(c.SP + 16);
                             c.S2 = c.V0;
                             c.RA = 0x80040420;
                             func_8003E218(c, m);
@@ -266,7 +266,7 @@ public static partial class Courier_Crisis_game
                             c.V0 = c.V0 << 1;
                             c.At = 2148073472u;
                             c.At += c.V0;
-                            c.V0 = (uint)(short)_mu16(a, 29876 + c.At);
+                            c.V0 = (uint)(short)a.ReadU16(29876 + c.At);
                             c.V0 = c.V0 + 360;
                             c.V0 = ((int)c.S2 < (int)c.V0) ? 1u : 0u;
                             if (c.V0 == 0)
@@ -276,9 +276,9 @@ public static partial class Courier_Crisis_game
                             else
                             {
                                 c.A0 = c.S6;
-                                c.V0 = _mu32(a, c.SP + 16);
-                                c.A2 = _mu8(a, c.V0 + 36);
-                                c.A1 = _mu32(a, c.SP + 32);
+                                c.V0 = a.ReadU32(c.SP + 16);
+                                c.A2 = a.ReadU8(c.V0 + 36);
+                                c.A1 = a.ReadU32(c.SP + 32);
                                 c.A2 = c.A2 + 2;
                                 c.A2 = c.A2 & 3;
                                 c.RA = 0x8004046C;
@@ -292,8 +292,8 @@ public static partial class Courier_Crisis_game
                                 else
                                 {
                                     c.V0 = 3;
-                                    c.V0 = _mu32(a, c.SP + 16);
-                                    c.V0 = _mu32(a, c.V0 + 88);
+                                    c.V0 = a.ReadU32(c.SP + 16);
+                                    c.V0 = a.ReadU32(c.V0 + 88);
                                     c.V0 = c.V0 & 2048;
                                     if (c.V0 == 0)
                                     {
@@ -307,12 +307,12 @@ public static partial class Courier_Crisis_game
                                 }
                                 if (c.V1 == c.V0)
                                 {
-                                    c.V0 = _mu32(a, c.SP + 16);
-                                    c.V0 = _mu32(a, c.V0 + 88);
+                                    c.V0 = a.ReadU32(c.SP + 16);
+                                    c.V0 = a.ReadU32(c.V0 + 88);
                                     c.V0 = c.V0 & 16;
                                     if (c.V0 == 0 && c.S1 != 0)
                                     {
-                                        c.V0 = _mu8(a, c.S1 + 1);
+                                        c.V0 = a.ReadU8(c.S1 + 1);
                                         if (c.V0 == 0)
                                         {
                                             c.V0 = 0;
@@ -325,7 +325,7 @@ public static partial class Courier_Crisis_game
                         }
                     }
                 l_secondNext:
-                    c.V0 = _mu8(a, 0 + c.S7);
+                    c.V0 = a.ReadU8(0 + c.S7);
                     c.S4 = c.S4 + 1;
                     c.V0 = ((int)c.S4 < (int)c.V0) ? 1u : 0u;
                     if (c.V0 == 0) { break; }
@@ -341,7 +341,7 @@ public static partial class Courier_Crisis_game
         else
         {
             c.V0 = 1;
-            c.V0 = _mu8(a, 0 + c.FP);
+            c.V0 = a.ReadU8(0 + c.FP);
             if ((int)c.V0 <= 0)
             {
                 c.S4 = 0;
@@ -349,59 +349,59 @@ public static partial class Courier_Crisis_game
             else
             {
                 c.S4 = 0;
-                c.T4 = _mu32(a, c.SP + 48);
+                c.T4 = a.ReadU32(c.SP + 48);
                 c.V0 = c.T4 << 3;
                 c.V0 = c.V0 + c.FP;
                 c.S3 = c.V0 + 2;
                 while (true)
                 {
                     RecompOne.Runtime.Interrupts.Poll(c, m);
-                    c.A0 = _mu16(a, 0 + c.S3);
-                    c.V0 = _mu32(a, c.S6 + 100);
-                    c.V1 = _mu32(a, c.V0 + 4);
+                    c.A0 = a.ReadU16(0 + c.S3);
+                    c.V0 = a.ReadU32(c.S6 + 100);
+                    c.V1 = a.ReadU32(c.V0 + 4);
                     c.V0 = c.A0 << 3;
                     c.V0 = c.V0 + c.A0;
                     c.V0 = c.V0 << 2;
                     c.S0 = c.V1 + c.V0;
                     c.V1 = c.S0 + 4;
-                    c.V0 = _mu32(a, c.S0);
+                    c.V0 = a.ReadU32(c.S0);
                     if (c.V0 != c.V1)
                     {
-                        c.V1 = _mu32(a, c.S0 + 8);
-                        c.V0 = _mu32(a, c.V1 + 88);
+                        c.V1 = a.ReadU32(c.S0 + 8);
+                        c.V0 = a.ReadU32(c.V1 + 88);
                         c.V0 = c.V0 & 15;
                         if (c.V0 == 0)
                         {
-                            _mu32(a, c.SP + 16, c.V1);
+                            a.WriteU32(c.SP + 16, c.V1);
                             c.S1 = 0;
                         }
                         else
                         {
-                            _mu32(a, c.SP + 16, c.V1);
-                            c.V0 = (uint)(sbyte)_mu8(a, c.V1 + 35);
+                            a.WriteU32(c.SP + 16, c.V1);
+                            c.V0 = (uint)(sbyte)a.ReadU8(c.V1 + 35);
                             c.V0 = c.V0 << 1;
                             c.V0 = c.V0 + c.S0;
-                            c.A1 = _mu16(a, c.V0 + 12);
-                            c.V0 = _mu32(a, c.S6 + 100);
-                            c.V1 = _mu32(a, c.V0 + 0);
+                            c.A1 = a.ReadU16(c.V0 + 12);
+                            c.V0 = a.ReadU32(c.S6 + 100);
+                            c.V1 = a.ReadU32(c.V0 + 0);
                             c.V0 = c.A1 << 1;
                             c.V0 = c.V0 + c.A1;
                             c.V0 = c.V0 << 2;
                             c.S1 = c.V1 + c.V0;
                         }
-                        c.A0 = _mu32(a, c.SP + 16);
-                        c.V0 = _mu32(a, c.A0 + 88);
+                        c.A0 = a.ReadU32(c.SP + 16);
+                        c.V0 = a.ReadU32(c.A0 + 88);
                         c.V0 = c.V0 & 14;
                         if (c.V0 != 0)
                         {
-                            c.T4 = _mu32(a, c.SP + 56);
+                            c.T4 = a.ReadU32(c.SP + 56);
                             if (c.T4 != 0)
                             {
                                 c.V0 = 0;
                                 goto l_done;
                             }
                             c.V0 = 0;
-                            c.V1 = _mu8(a, c.S1 + 1);
+                            c.V1 = a.ReadU8(c.S1 + 1);
                             c.V0 = 2;
                             if (c.V1 == c.V0)
                             {
@@ -411,13 +411,13 @@ public static partial class Courier_Crisis_game
                             c.V0 = 0;
                             goto l_done;
                         }
-                        c.T4 = _mu32(a, c.SP + 72);
+                        c.T4 = a.ReadU32(c.SP + 72);
                         if (c.T4 == 0)
                         {
                             c.A1 = c.S0;
                             c.RA = 0x800405FC;
                             func_8003E370(c, m);
-                            c.A0 = _mu32(a, c.SP + 16);
+                            c.A0 = a.ReadU32(c.SP + 16);
                             c.S2 = c.V0;
                             c.RA = 0x80040608;
                             func_8003E218(c, m);
@@ -427,7 +427,7 @@ public static partial class Courier_Crisis_game
                             c.V0 = c.V0 << 1;
                             c.At = 2148073472u;
                             c.At += c.V0;
-                            c.V0 = (uint)(short)_mu16(a, 29876 + c.At);
+                            c.V0 = (uint)(short)a.ReadU16(29876 + c.At);
                             c.V0 = c.V0 + 360;
                             c.V0 = ((int)c.S2 < (int)c.V0) ? 1u : 0u;
                             if (c.V0 == 0)
@@ -437,9 +437,9 @@ public static partial class Courier_Crisis_game
                             else
                             {
                                 c.A0 = c.S6;
-                                c.V0 = _mu32(a, c.SP + 16);
-                                c.A2 = _mu8(a, c.V0 + 36);
-                                c.A1 = _mu32(a, c.SP + 32);
+                                c.V0 = a.ReadU32(c.SP + 16);
+                                c.A2 = a.ReadU8(c.V0 + 36);
+                                c.A1 = a.ReadU32(c.SP + 32);
                                 c.A2 = c.A2 + 2;
                                 c.A2 = c.A2 & 3;
                                 c.RA = 0x80040654;
@@ -453,8 +453,8 @@ public static partial class Courier_Crisis_game
                                 else
                                 {
                                     c.V0 = 3;
-                                    c.V0 = _mu32(a, c.SP + 16);
-                                    c.V0 = _mu32(a, c.V0 + 88);
+                                    c.V0 = a.ReadU32(c.SP + 16);
+                                    c.V0 = a.ReadU32(c.V0 + 88);
                                     c.V0 = c.V0 & 2048;
                                     if (c.V0 == 0)
                                     {
@@ -468,8 +468,8 @@ public static partial class Courier_Crisis_game
                                 }
                                 if (c.V1 == c.V0)
                                 {
-                                    c.V0 = _mu32(a, c.SP + 16);
-                                    c.V0 = _mu32(a, c.V0 + 88);
+                                    c.V0 = a.ReadU32(c.SP + 16);
+                                    c.V0 = a.ReadU32(c.V0 + 88);
                                     c.V0 = c.V0 & 16;
                                     if (c.V0 == 0)
                                     {
@@ -480,12 +480,12 @@ public static partial class Courier_Crisis_game
                                         else
                                         {
                                             c.V0 = 2;
-                                            c.V1 = _mu8(a, c.S1 + 1);
+                                            c.V1 = a.ReadU8(c.S1 + 1);
                                             if (c.V1 != c.V0)
                                             {
                                                 func_8003FE60(c, m); return;
                                             }
-                                            c.T4 = _mu32(a, c.SP + 64);
+                                            c.T4 = a.ReadU32(c.SP + 64);
                                             if (c.T4 == 0)
                                             {
                                                 c.V0 = 0;
@@ -499,7 +499,7 @@ public static partial class Courier_Crisis_game
                         }
                     }
                 l_thirdNext:
-                    c.V0 = _mu8(a, 0 + c.FP);
+                    c.V0 = a.ReadU8(0 + c.FP);
                     c.S4 = c.S4 + 1;
                     c.V0 = ((int)c.S4 < (int)c.V0) ? 1u : 0u;
                     if (c.V0 == 0) { break; }
@@ -510,16 +510,16 @@ public static partial class Courier_Crisis_game
             c.V0 = 1;
         }
     l_done:
-        c.RA = _mu32(a, c.SP + 148);
-        c.FP = _mu32(a, c.SP + 144);
-        c.S7 = _mu32(a, c.SP + 140);
-        c.S6 = _mu32(a, c.SP + 136);
-        c.S5 = _mu32(a, c.SP + 132);
-        c.S4 = _mu32(a, c.SP + 128);
-        c.S3 = _mu32(a, c.SP + 124);
-        c.S2 = _mu32(a, c.SP + 120);
-        c.S1 = _mu32(a, c.SP + 116);
-        c.S0 = _mu32(a, c.SP + 112);
+        c.RA = a.ReadU32(c.SP + 148);
+        c.FP = a.ReadU32(c.SP + 144);
+        c.S7 = a.ReadU32(c.SP + 140);
+        c.S6 = a.ReadU32(c.SP + 136);
+        c.S5 = a.ReadU32(c.SP + 132);
+        c.S4 = a.ReadU32(c.SP + 128);
+        c.S3 = a.ReadU32(c.SP + 124);
+        c.S2 = a.ReadU32(c.SP + 120);
+        c.S1 = a.ReadU32(c.SP + 116);
+        c.S0 = a.ReadU32(c.SP + 112);
         c.SP = c.SP + 152;
     }
 
@@ -527,22 +527,16 @@ public static partial class Courier_Crisis_game
     {
         PSMemory a = (PSMemory)m;
 
-        c.RA = _mu32(a, c.SP + 148);
-        c.FP = _mu32(a, c.SP + 144);
-        c.S7 = _mu32(a, c.SP + 140);
-        c.S6 = _mu32(a, c.SP + 136);
-        c.S5 = _mu32(a, c.SP + 132);
-        c.S4 = _mu32(a, c.SP + 128);
-        c.S3 = _mu32(a, c.SP + 124);
-        c.S2 = _mu32(a, c.SP + 120);
-        c.S1 = _mu32(a, c.SP + 116);
-        c.S0 = _mu32(a, c.SP + 112);
+        c.RA = a.ReadU32(c.SP + 148);
+        c.FP = a.ReadU32(c.SP + 144);
+        c.S7 = a.ReadU32(c.SP + 140);
+        c.S6 = a.ReadU32(c.SP + 136);
+        c.S5 = a.ReadU32(c.SP + 132);
+        c.S4 = a.ReadU32(c.SP + 128);
+        c.S3 = a.ReadU32(c.SP + 124);
+        c.S2 = a.ReadU32(c.SP + 120);
+        c.S1 = a.ReadU32(c.SP + 116);
+        c.S0 = a.ReadU32(c.SP + 112);
         c.SP = c.SP + 152;
     }
-
-    // Guest memory access by width: _mu32 with a value stores it, without one it loads.
-    private static byte _mu8(PSMemory mem, uint address) => mem.ReadU8(address);
-    private static ushort _mu16(PSMemory mem, uint address) => mem.ReadU16(address);
-    private static uint _mu32(PSMemory mem, uint address) => mem.ReadU32(address);
-    private static void _mu32(PSMemory mem, uint address, uint value) => mem.WriteU32(address, value);
 }
