@@ -9,7 +9,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80070BE8(CpuContext c, IMemory m)
     {
-      PSMemory a = (PSMemory)(object)m;
+      PSMemory a = (PSMemory)m;
       if (c.A2 != 0)
         {
           c.V0 = (uint)(2148139008);

@@ -10,7 +10,7 @@ namespace Recompiled
         )]
         public static void func_8004C220(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V0 = a.ReadU32(c.GP + 276u);
             c.SP = c.SP - 40u;
             a.WriteU32(c.SP + 32u, c.RA);

@@ -6,7 +6,7 @@ namespace Recompiled {
     public static partial class Courier_Crisis_game {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8005B850(CpuContext c, IMemory m) {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V1 = 2148270080u;
             c.V1 = a.ReadU16(c.V1 - 1884u);
             c.SP = c.SP - 40u;
@@ -598,7 +598,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8005BFDC(CpuContext c, IMemory m) {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP = c.SP - 24u;
             a.WriteU32(c.SP + 16u, c.RA);
             c.A1 = a.ReadU16(c.A0 + 28u);
@@ -613,7 +613,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8005C008(CpuContext c, IMemory m) {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.A0 = 2148139008u;
             c.A0 = a.ReadU32(c.A0 + 5364u);
             c.SP = c.SP - 24u;
@@ -701,7 +701,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8005C130(CpuContext c, IMemory m) {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP = c.SP - 40u;
             a.WriteU32(c.SP + 16u, c.S0);
             c.S0 = c.A0;

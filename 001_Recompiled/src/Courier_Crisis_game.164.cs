@@ -7,7 +7,7 @@ namespace Recompiled;
 public static partial class Courier_Crisis_game {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A070(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP = c.SP - 48u;
         a.WriteU32(c.SP + 44u, c.RA);
         a.WriteU32(c.SP + 40u, c.S2);
@@ -388,7 +388,7 @@ public static partial class Courier_Crisis_game {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A540(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.V0 = 2148139008u;
         c.V0 = a.ReadU32(c.V0 + 5084u);
         c.V0 = c.V0 >> 4;
@@ -402,7 +402,7 @@ public static partial class Courier_Crisis_game {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A560(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.V0 = a.ReadU32(c.GP + 436u);
         c.SP = c.SP - 24u;
         if (c.V0 != 0u) {
@@ -473,7 +473,7 @@ public static partial class Courier_Crisis_game {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A65C(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP = c.SP - 32u;
         a.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
@@ -519,7 +519,7 @@ public static partial class Courier_Crisis_game {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A6E0(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP = c.SP - 24u;
         c.V0 = 1u;
         if (c.A0 != c.V0) {
@@ -567,7 +567,7 @@ public static partial class Courier_Crisis_game {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006A770(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP = c.SP - 40u;
         a.WriteU32(c.SP + 32u, c.RA);
         a.WriteU32(c.SP + 28u, c.S1);

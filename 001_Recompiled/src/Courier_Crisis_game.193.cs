@@ -15,7 +15,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007B6F4(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.V1 = _m.ReadU32(c.GP + 2532);
             c.V0 = 0;
             
@@ -107,7 +107,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007B83C(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 40;
             _m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
@@ -149,7 +149,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007B8B8(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 32;
             c.T3 = 0;
             c.T2 = _m.ReadU32(c.GP + 728);
@@ -335,7 +335,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BAF0(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.V0 = _m.ReadU32(c.GP + 1388);
             c.SP = c.SP - 56;
             _m.WriteU32(c.SP + 40, c.S0);
@@ -427,7 +427,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BC24(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 24;
             _m.WriteU32(c.SP + 16, c.RA);
             c.RA = 2147990580;
@@ -448,7 +448,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BC60(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 24;
             _m.WriteU32(c.SP + 16, c.RA);
             c.RA = 2147990640;
@@ -460,7 +460,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BC80(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 64;
             _m.WriteU32(c.SP + 32, c.S0);
             c.S0 = c.A0;
@@ -562,7 +562,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BDE8(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 24;
             c.A0 = 0x800B0000;
             c.A0 = c.A0 - 0x6298;
@@ -589,7 +589,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BE40(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 24;
             _m.WriteU32(c.SP + 16, c.RA);
             c.RA = 2147991120;
@@ -601,7 +601,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BE60(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.SP = c.SP - 24;
             _m.WriteU32(c.SP + 16, c.RA);
             c.RA = 2147991152;
@@ -621,14 +621,14 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BEA0(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             _m.WriteU16(c.GP + 1392, (ushort)c.A0);
             return;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BEAC(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             c.V0 = (uint)(short)_m.ReadU16(c.GP + 1392);
             c.A0 = c.A0 << 16;
             c.A0 = (uint)((int)c.A0 >> 16);
@@ -653,7 +653,7 @@ namespace Recompiled {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8007BEEC(CpuContext c, IMemory m) {
-            PSMemory _m = (PSMemory)(object)m;
+            PSMemory _m = (PSMemory)m;
             _m.WriteU16(c.GP + 1396, (ushort)c.A0);
             return;
         }

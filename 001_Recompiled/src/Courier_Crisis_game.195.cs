@@ -7,7 +7,7 @@ namespace Recompiled;
 public static partial class Courier_Crisis_game {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007C71C(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 56u;
     a.WriteU32(c.SP + 44u, c.S3);
     c.S3 = c.A0;
@@ -107,7 +107,7 @@ public static void func_8007C71C(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007C874(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.V0 = a.ReadU32(c.GP + 1408u);
     c.SP = c.SP - 24u;
     if (c.V0 == 0u) {
@@ -130,7 +130,7 @@ public static void func_8007C874(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007C8BC(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 56u;
     a.WriteU32(c.SP + 40u, c.S0);
     c.S0 = a.ReadU32(c.GP + 1408u);
@@ -260,7 +260,7 @@ public static void func_8007C8BC(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CA68(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 8u;
     c.V0 = a.ReadU32(c.SP + 28u);
     c.T2 = c.A0;
@@ -331,7 +331,7 @@ public static void func_8007CA68(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CB54(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 8u;
     c.V0 = a.ReadU32(c.SP + 28u);
     c.T5 = a.ReadU32(c.SP + 36u);
@@ -400,7 +400,7 @@ public static void func_8007CB54(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CC44(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 40u;
     c.V0 = a.ReadU32(c.SP + 60u);
     c.V1 = a.ReadU32(c.SP + 64u);
@@ -426,7 +426,7 @@ public static void func_8007CC44(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CCA0(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.SP = c.SP - 64u;
     a.WriteU32(c.SP + 40u, c.S2);
     c.S2 = a.ReadU32(c.SP + 80u);
@@ -490,7 +490,7 @@ public static void func_8007CCA0(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CD88(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.T1 = c.A0;
     c.A0 = a.ReadU32(c.GP + 1388u);
     c.V0 = (uint)((int)c.A0 < 64 ? 1 : 0);
@@ -544,7 +544,7 @@ public static void func_8007CE0C(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CE40(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.V0 = 2148270080u;
     c.V0 = a.ReadU32(c.V0 - 1932u);
     c.V1 = 2148270080u;
@@ -585,7 +585,7 @@ public static void func_8007CE40(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CEBC(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.V1 = a.ReadU32(c.A0 + 64u);
     c.A1 = 2148270080u;
     c.A1 = a.ReadU32(c.A1 - 1932u);
@@ -620,7 +620,7 @@ public static void func_8007CEBC(CpuContext c, IMemory m) {
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8007CF24(CpuContext c, IMemory m) {
-    PSMemory a = (PSMemory)(object)m;
+    PSMemory a = (PSMemory)m;
     c.V1 = a.ReadU32(c.A0 + 64u);
     c.A1 = 2148270080u;
     c.A1 = a.ReadU32(c.A1 - 1932u);

@@ -9,7 +9,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800704CC(CpuContext c, IMemory m)
     {
-      PSMemory a = (PSMemory)(object)m;
+      PSMemory a = (PSMemory)m;
       c.SP = c.SP - 40;
       a.WriteU32(c.SP + 32, c.RA);
       a.WriteU32(c.SP + 28, c.S1);

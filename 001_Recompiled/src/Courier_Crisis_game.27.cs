@@ -11,7 +11,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800268D0(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP = c.SP - 40u;
             a.WriteU32(c.SP + 28u, c.S3);
             c.S3 = c.A0;
@@ -112,7 +112,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800269E4(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP = c.SP - 8u;
             c.T4 = c.A1;
             uint t4 = a.ReadU32(c.T4);
@@ -176,7 +176,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80026A70(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V0 = 0x800A0000u;
             c.V0 = (uint)(short)a.ReadU16(c.V0 + 0x1790u);
             c.SP = c.SP - 0x570u;
@@ -429,7 +429,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80026DE8(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V1 = 0x800A0000u;
             c.V1 = a.ReadU32(c.V1 + 0xDACu);
             bool running = false;
@@ -506,7 +506,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80026EB4(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP = c.SP - 24u;
             c.A0 = 0x800A0000u;
             c.A0 = c.A0 + 0x19E0u;
@@ -542,7 +542,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80026F28(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V1 = a.ReadU32(c.GP + 0x9Cu);
             if (c.V1 == 0u)
             {

@@ -9,7 +9,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80070414(CpuContext c, IMemory m)
     {
-      PSMemory a = (PSMemory)(object)m;
+      PSMemory a = (PSMemory)m;
       c.SP = c.SP - 32;
       a.WriteU32(c.SP + 16, c.S0);
       c.S0 = c.A1;

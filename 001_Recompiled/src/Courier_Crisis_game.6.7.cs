@@ -9,7 +9,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80070A68(CpuContext c, IMemory m)
     {
-      PSMemory a = (PSMemory)(object)m;
+      PSMemory a = (PSMemory)m;
       c.SP = c.SP - 32;
       a.WriteU32(c.SP + 20, c.S1);
       c.S1 = c.A2;

@@ -9,7 +9,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80070B1C(CpuContext c, IMemory m)
     {
-      PSMemory a = (PSMemory)(object)m;
+      PSMemory a = (PSMemory)m;
       c.V1 = (uint)(2148139008);
       c.V1 = a.ReadU32(c.V1 + 5084);
       c.SP = c.SP - 40;

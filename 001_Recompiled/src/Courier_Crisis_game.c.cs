@@ -8,7 +8,7 @@ namespace Recompiled {
     public static unsafe partial class Courier_Crisis_game {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046894(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.A2 = a.ReadU8(c.GP + 1728);
             c.SP = c.SP - 24;
             c.A1 = c.A0;
@@ -305,7 +305,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046C00(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V1 = a.ReadU8(c.GP + 1728);
             c.V0 = 1;
             var t9 = c.V1 == c.V0;
@@ -350,7 +350,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046C7C(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V0 = a.ReadU8(c.GP + 1728);
             c.SP = c.SP - 24;
             var t0 = c.V0 == 0u;
@@ -432,7 +432,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046D38(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V0 = 2148466688;
             c.V0 = a.ReadU32(c.V0 - 28912);
             c.V0 = c.V0 & 64;
@@ -453,7 +453,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046D78(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V0 = 2148270080;
             c.V0 = a.ReadU16(c.V0 - 1884);
             c.At = 2148073472;
@@ -465,7 +465,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046D9C(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V0 = 2148270080;
             c.V0 = a.ReadU16(c.V0 - 1884);
             c.V0 = c.V0 - 62;
@@ -474,7 +474,7 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80046DB4(CpuContext c, IMemory m) {
-            var a = (PSMemory)(object)m;
+            var a = (PSMemory)m;
             c.V0 = 2148139008;
             c.V0 = a.ReadU32(c.V0 + 5472);
             c.SP = c.SP - 32;

@@ -21,7 +21,7 @@ public static partial class Courier_Crisis_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_801C1618(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP -= 128;
         // 128-byte frame. RA and S0 to S3 are saved here and restored from the same slots at the
         // end.
@@ -850,7 +850,7 @@ public static partial class Courier_Crisis_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PadInit_main(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP -= 24;
         c.V0 = uint.MaxValue;
         a.WriteU32(c.SP + 16, c.RA);
@@ -877,7 +877,7 @@ public static partial class Courier_Crisis_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PadRead_main(CpuContext c, IMemory m) {
-        PSMemory a = (PSMemory)(object)m;
+        PSMemory a = (PSMemory)m;
         c.SP -= 24;
         a.WriteU32(c.SP + 16, c.RA);
         c.RA = 2149326900;

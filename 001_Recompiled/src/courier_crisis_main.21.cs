@@ -17,7 +17,7 @@ namespace Recompiled
         public static void func_801CD6DC(CpuContext c, IMemory m)
         {
             // This cast throws InvalidCastException when m is not a PSMemory.
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 56u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 24u, c.S0);
             c.S0 = c.A0;
@@ -180,7 +180,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTReset(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 24u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 16u, c.S0);
             c.S0 = c.A0;
@@ -211,7 +211,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTGetEnv(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.A2 = c.A0;
             c.A1 = 2149384192u | 776u;
             c.V1 = 15u;
@@ -276,7 +276,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTPutEnv(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 24u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 16u, c.S0);
             c.S0 = c.A0;
@@ -335,7 +335,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTBufSize(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V0 = a.ReadU16((c.A0 + 0) + 0);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -368,7 +368,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTinCallback(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 24u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 16u, c.RA);
             c.A1 = c.A0;
@@ -393,7 +393,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDB60(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 24u;
             c.A1 = c.A0;
             if (c.A1 == 0u)
@@ -470,7 +470,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDC5C(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 32u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 20u, c.S1);
             c.S1 = c.A0;
@@ -526,7 +526,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDCF0(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 32u;
             a.WriteU32(c.SP + (c.SP - c.SP) + 20u, c.S1);
             c.S1 = c.A0;
@@ -572,7 +572,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDD80(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 32u;
             c.V1 = 2149384192u | 1096u;
             c.V1 = a.ReadU32((c.V1 + 0) + 0);
@@ -630,7 +630,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDE18(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 32u;
             c.V1 = 2149384192u | 1064u;
             c.V1 = a.ReadU32((c.V1 + 0) + 0);
@@ -684,7 +684,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDEB0(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.V0 = 2149384192u | 1096u;
             c.V0 = a.ReadU32((c.V0 + 0) + 0);
             c.V0 = a.ReadU32((c.V0 + 0) + 0);
@@ -697,7 +697,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_801CDEC8(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.SP -= 40u;
             c.A1 = c.A0;
             c.A0 = 2149318656u | 0u;
@@ -790,7 +790,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void DecDCTvlcSize(CpuContext c, IMemory m)
         {
-            PSMemory a = (PSMemory)(object)m;
+            PSMemory a = (PSMemory)m;
             c.T0 = 2149384192u - 8200u;
             c.At = c.A0 - 1u;
             if ((int)c.At <= 0)

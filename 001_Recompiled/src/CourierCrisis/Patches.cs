@@ -51,7 +51,7 @@ public static class Patches
     {
         if (_musicSelectContext == 0u)
             return;
-        uint scene = (uint)(Recompiled.PortOptions.UseEuMusic ? 6 : 0);
+        uint scene = Recompiled.PortOptions.UseEuMusic ? 6u : 0u;
         m.WriteU32(_musicSelectContext + 0x378u, scene);
         _forceMusicScene = true;
         if (!Recompiled.PortOptions.UseEuMusic)
@@ -67,7 +67,7 @@ public static class Patches
         if (!_forceMusicScene)
             return;
         _forceMusicScene = false;
-        m.WriteU32(0x800AD514u, (uint)(Recompiled.PortOptions.UseEuMusic ? 6 : 0));
+        m.WriteU32(0x800AD514u, Recompiled.PortOptions.UseEuMusic ? 6u : 0u);
     }
 
     private static readonly uint[] EuPlaylist6 =

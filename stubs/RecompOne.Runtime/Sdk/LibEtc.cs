@@ -17,13 +17,13 @@ public static class LibEtc
         int mode = (int)c.A0;
         if (mode == 0 || mode > 1)
         {
-            long start = (long)Interrupts.VBlankCount;
+            long start = Interrupts.VBlankCount;
             long until = mode == 0 ? start + 1 : Math.Max(start, _last + mode);
-            while ((long)Interrupts.VBlankCount < until)
+            while (Interrupts.VBlankCount < until)
                 Interrupts.Poll(c, m);
         }
         if (mode >= 0)
-            _last = (long)Interrupts.VBlankCount;
+            _last = Interrupts.VBlankCount;
         c.V0 = (uint)Interrupts.VBlankCount;
     }
 }
