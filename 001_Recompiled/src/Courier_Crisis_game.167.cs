@@ -362,9 +362,9 @@ namespace Recompiled
             // The product is signed 64-bit, but only its low 32 bits (LO) are used. The comparison
             // below is unsigned, so a negative product counts as very large and moves the whole
             // balance.
-            long @as = (long)((int)c.A0) * (long)((int)c.V0);
-            c.LO = (uint)@as;
-            c.HI = (uint)((ulong)@as >> 32);
+            long product = (long)((int)c.A0) * (long)((int)c.V0);
+            c.LO = (uint)product;
+            c.HI = (uint)((ulong)product >> 32);
             c.A0 = 0x800A0000u;
             c.A0 = mem.ReadU32(c.A0 + 0x1838u);
             c.A1 = c.LO;

@@ -723,9 +723,9 @@ namespace Recompiled {
             c.V0 = 0x800A0000;
             c.V0 = mem.ReadU32(c.V0 + 0x1954);
             c.A2 = (uint)((int)c.A2 >> 4);
-            long cd = (long)(int)c.A2 * (long)(int)c.V0;
-            c.LO = (uint)cd;
-            c.HI = (uint)((ulong)cd >> 32);
+            long product = (long)(int)c.A2 * (long)(int)c.V0;
+            c.LO = (uint)product;
+            c.HI = (uint)((ulong)product >> 32);
             c.A0 = c.S2;
             c.A1 = 0;
             c.A3 = 0;

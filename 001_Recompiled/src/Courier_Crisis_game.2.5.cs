@@ -33,9 +33,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 20U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 4U);
             c.V0 = c.V0 - c.V1;
-            long @as = (long)(int)c.T1 * (long)(int)c.V0;
-            c.LO = (uint)@as;
-            c.HI = (uint)(@as >> 32);
+            long product = (long)(int)c.T1 * (long)(int)c.V0;
+            c.LO = (uint)product;
+            c.HI = (uint)(product >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -73,9 +73,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 22U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 6U);
             c.V0 = c.V0 - c.V1;
-            long by = (long)(int)c.T1 * (long)(int)c.V0;
-            c.LO = (uint)by;
-            c.HI = (uint)(by >> 32);
+            long product2 = (long)(int)c.T1 * (long)(int)c.V0;
+            c.LO = (uint)product2;
+            c.HI = (uint)(product2 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -113,9 +113,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 24U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 8U);
             c.V0 = c.V0 - c.V1;
-            long cd = (long)(int)c.T1 * (long)(int)c.V0;
-            c.LO = (uint)cd;
-            c.HI = (uint)(cd >> 32);
+            long product3 = (long)(int)c.T1 * (long)(int)c.V0;
+            c.LO = (uint)product3;
+            c.HI = (uint)(product3 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -154,9 +154,9 @@ namespace Recompiled
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 4U);
             c.A0 = c.T1 + 1U;
             c.V0 = c.V0 - c.V1;
-            long @do = (long)(int)c.A0 * (long)(int)c.V0;
-            c.LO = (uint)@do;
-            c.HI = (uint)(@do >> 32);
+            long product4 = (long)(int)c.A0 * (long)(int)c.V0;
+            c.LO = (uint)product4;
+            c.HI = (uint)(product4 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -194,9 +194,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 22U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 6U);
             c.V0 = c.V0 - c.V1;
-            long @if = (long)(int)c.A0 * (long)(int)c.V0;
-            c.LO = (uint)@if;
-            c.HI = (uint)(@if >> 32);
+            long product5 = (long)(int)c.A0 * (long)(int)c.V0;
+            c.LO = (uint)product5;
+            c.HI = (uint)(product5 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -234,9 +234,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 24U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 8U);
             c.V0 = c.V0 - c.V1;
-            long @in = (long)(int)c.A0 * (long)(int)c.V0;
-            c.LO = (uint)@in;
-            c.HI = (uint)(@in >> 32);
+            long product6 = (long)(int)c.A0 * (long)(int)c.V0;
+            c.LO = (uint)product6;
+            c.HI = (uint)(product6 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -297,9 +297,9 @@ namespace Recompiled
             L0:
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 28U);
             c.V0 = c.V0 - c.A0;
-            long @is = (long)(int)c.T1 * (long)(int)c.V0;
-            c.LO = (uint)@is;
-            c.HI = (uint)(@is >> 32);
+            long product7 = (long)(int)c.T1 * (long)(int)c.V0;
+            c.LO = (uint)product7;
+            c.HI = (uint)(product7 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -377,9 +377,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 16U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 32U);
             c.V0 = c.V0 - c.V1;
-            long or = (long)(int)c.T1 * (long)(int)c.V0;
-            c.LO = (uint)or;
-            c.HI = (uint)(or >> 32);
+            long product8 = (long)(int)c.T1 * (long)(int)c.V0;
+            c.LO = (uint)product8;
+            c.HI = (uint)(product8 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -458,9 +458,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 14U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 30U);
             c.V0 = c.V0 - c.V1;
-            long and = (long)(int)c.A0 * (long)(int)c.V0;
-            c.LO = (uint)and;
-            c.HI = (uint)(and >> 32);
+            long product9 = (long)(int)c.A0 * (long)(int)c.V0;
+            c.LO = (uint)product9;
+            c.HI = (uint)(product9 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {
@@ -498,9 +498,9 @@ namespace Recompiled
             c.V1 = (uint)(short)a.ReadU16(c.A2 + 16U);
             c.V0 = (uint)(short)a.ReadU16(c.A2 + 32U);
             c.V0 = c.V0 - c.V1;
-            long @sub = (long)(int)c.A0 * (long)(int)c.V0;
-            c.LO = (uint)@sub;
-            c.HI = (uint)(@sub >> 32);
+            long product10 = (long)(int)c.A0 * (long)(int)c.V0;
+            c.LO = (uint)product10;
+            c.HI = (uint)(product10 >> 32);
             c.V0 = c.LO;
             if (c.T0 != 0)
             {

@@ -305,9 +305,9 @@ namespace Recompiled
                     c.V0 = a.ReadU32(c.V0 + 0x1A48U);
                     c.V1 = a.ReadU32(c.GP + 0x414U);
                     c.A1 = (uint)((int)c.A1 - (int)c.V0);
-                    long @as = (long)(int)c.V1 * (long)(int)c.A1;
-                    c.LO = (uint)@as;
-                    c.HI = (uint)(@as >> 32);
+                    long product = (long)(int)c.V1 * (long)(int)c.A1;
+                    c.LO = (uint)product;
+                    c.HI = (uint)(product >> 32);
                     c.V0 = 0x800A0000;
                     c.V0 = a.ReadU32(c.V0 + 0x1A50U);
                     c.V1 = 0x800A0000;
@@ -338,9 +338,9 @@ namespace Recompiled
                     }
                     c.A0 = c.LO;
                     c.V1 = a.ReadU32(c.GP + 0x418U);
-                    long by = (long)(int)c.V1 * (long)(int)c.A1;
-                    c.LO = (uint)by;
-                    c.HI = (uint)(by >> 32);
+                    long product2 = (long)(int)c.V1 * (long)(int)c.A1;
+                    c.LO = (uint)product2;
+                    c.HI = (uint)(product2 >> 32);
                     c.V1 = c.LO;
                     if (c.V0 != 0)
                     {
@@ -607,9 +607,9 @@ namespace Recompiled
             c.V1 = a.ReadU32(c.At - 0x5664U);
             c.V0 = (uint)((int)c.V0 - (int)c.S1);
         L_8002CA68:
-            long @as = (long)(int)c.V0 * (long)(int)c.V1;
-            c.LO = (uint)@as;
-            c.HI = (uint)(@as >> 32);
+            long product = (long)(int)c.V0 * (long)(int)c.V1;
+            c.LO = (uint)product;
+            c.HI = (uint)(product >> 32);
             c.T4 = c.LO;
             c.T5 = c.HI;
             c.T4 = c.T4 >> 16;

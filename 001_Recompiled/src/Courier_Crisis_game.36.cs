@@ -134,9 +134,9 @@ namespace Recompiled {
                 c.V1 = a.ReadU32(c.GP + 1040U);
                 c.V0 = c.V0 + c.A3;
                 c.V0 = c.V0 << 2;
-                long by = (long)(int)c.V0 * (long)(int)c.V1;
-                c.LO = (uint)by;
-                c.HI = (uint)(by >> 32);
+                long product = (long)(int)c.V0 * (long)(int)c.V1;
+                c.LO = (uint)product;
+                c.HI = (uint)(product >> 32);
                 c.T8 = c.LO;
                 c.V0 = (uint)((int) c.T8 >> 1);
                 if (c.A2 != 0U) {
@@ -238,9 +238,9 @@ namespace Recompiled {
                 c.V1 = a.ReadU32(c.GP + 1040U);
                 c.V0 = c.V0 + c.A0;
                 c.V0 = c.V0 << 2;
-                long @do = (long)(int)c.V0 * (long)(int)c.V1;
-                c.LO = (uint)@do;
-                c.HI = (uint)(@do >> 32);
+                long product = (long)(int)c.V0 * (long)(int)c.V1;
+                c.LO = (uint)product;
+                c.HI = (uint)(product >> 32);
                 c.T8 = c.LO;
                 c.V0 = (uint)((int) c.T8 >> 1);
                 if (c.A1 != 0U) {
@@ -297,9 +297,9 @@ namespace Recompiled {
                 c.T5 = a.ReadU32(c.GP + 1028U);
                 c.V0 = a.ReadU32(c.A2 + 72U);
                 c.V1 = c.T7 - c.V1;
-                long fs = (long)(int)c.V1 * (long)(int)c.A3;
-                c.LO = (uint)fs;
-                c.HI = (uint)(fs >> 32);
+                long product = (long)(int)c.V1 * (long)(int)c.A3;
+                c.LO = (uint)product;
+                c.HI = (uint)(product >> 32);
                 c.A3 = a.ReadU32(c.GP + 1000U);
                 c.V1 = a.ReadU32(c.GP + 1004U);
                 c.V0 = c.T0 + c.V0;
@@ -426,9 +426,9 @@ namespace Recompiled {
                 c.V0 = a.ReadU32(c.GP + 1008U);
                 if ((int)c.V0 >= 0) {
                     c.V1 = a.ReadU32(c.GP + 1040U);
-                    long @if = (long)(int)c.V0 * (long)(int)c.V1;
-                    c.LO = (uint)@if;
-                    c.HI = (uint)(@if >> 32);
+                    long product = (long)(int)c.V0 * (long)(int)c.V1;
+                    c.LO = (uint)product;
+                    c.HI = (uint)(product >> 32);
                     c.V1 = c.LO;
                     c.V0 = c.V1 << 5;
                     c.V0 = c.V0 + c.V1;
@@ -463,9 +463,9 @@ namespace Recompiled {
                     c.A0 = c.A0 - c.V0;
                 } else {
                     c.V1 = a.ReadU32(c.GP + 1040U);
-                    long @in = (long)(int)c.V0 * (long)(int)c.V1;
-                    c.LO = (uint)@in;
-                    c.HI = (uint)(@in >> 32);
+                    long product = (long)(int)c.V0 * (long)(int)c.V1;
+                    c.LO = (uint)product;
+                    c.HI = (uint)(product >> 32);
                     c.V1 = c.LO;
                     c.V0 = c.V1 << 5;
                     c.V0 = c.V0 + c.V1;
@@ -529,9 +529,9 @@ namespace Recompiled {
                 c.V0 = a.ReadU32(c.GP + 1000U);
                 if ((int)c.V0 >= 0) {
                     c.V1 = a.ReadU32(c.GP + 1040U);
-                    long @is = (long)(int)c.V0 * (long)(int)c.V1;
-                    c.LO = (uint)@is;
-                    c.HI = (uint)(@is >> 32);
+                    long product = (long)(int)c.V0 * (long)(int)c.V1;
+                    c.LO = (uint)product;
+                    c.HI = (uint)(product >> 32);
                     c.V1 = c.LO;
                     c.V0 = c.V1 << 5;
                     c.V0 = c.V0 + c.V1;

@@ -237,9 +237,9 @@ public static partial class Courier_Crisis_game {
             c.V1 = 0x800A0000;
             c.V1 = mem.ReadU32(c.V1 + 3500);
             c.V0 = c.V0 & 384;
-            long _as = (long)(int)c.S1 * (int)c.V0;
-            c.LO = (uint)_as;
-            c.HI = (uint)(_as >> 32);
+            long product = (long)(int)c.S1 * (int)c.V0;
+            c.LO = (uint)product;
+            c.HI = (uint)(product >> 32);
             c.V0 = mem.ReadU8(c.A0 + 4);
             c.V1 = mem.ReadU32(c.V1 + 64);
             c.V0 = c.V0 << 5;

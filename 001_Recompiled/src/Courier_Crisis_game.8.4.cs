@@ -83,9 +83,9 @@ public static partial class Courier_Crisis_game
               c.V0 = a.ReadU32(c.V0 + 5084);
               c.V1 = a.ReadU32(c.S1 + 28);
               c.V0 = c.V0 & 7;
-              long @as = (long)(int)c.V1 * (long)(int)c.V0;
-              c.LO = (uint)(@as);
-              c.HI = (uint)(@as >> 32);
+              long product = (long)(int)c.V1 * (long)(int)c.V0;
+              c.LO = (uint)(product);
+              c.HI = (uint)(product >> 32);
               c.A0 = c.LO;
               if ((int)c.A0 < 0)
                 {
@@ -96,9 +96,9 @@ public static partial class Courier_Crisis_game
               c.V1 = a.ReadU32(c.S1 + 36);
               c.V0 = (uint)((int)c.V0 >> 3);
               c.V0 = c.V0 & 7;
-              long by = (long)(int)c.V1 * (long)(int)c.V0;
-              c.LO = (uint)(by);
-              c.HI = (uint)(by >> 32);
+              long product2 = (long)(int)c.V1 * (long)(int)c.V0;
+              c.LO = (uint)(product2);
+              c.HI = (uint)(product2 >> 32);
               c.V0 = a.ReadU32(c.S1 + 32);
               c.V1 = (uint)((int)c.A0 >> 3);
               a.WriteU32(c.S1 + 28, c.V1);

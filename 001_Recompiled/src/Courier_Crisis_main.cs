@@ -383,9 +383,9 @@ public static partial class Courier_Crisis_main {
             c.A1 = (uint)((int)c.A1 >> 16);
             // The decoder size is width times height halved, rounding toward zero. A 16 by 240
             // slice gives 3840 / 2 = 1920.
-            long @as = (long)(int)c.A1 * (long)(int)c.V0;
-            c.LO = (uint)@as;
-            c.HI = (uint)(@as >> 32);
+            long product = (long)(int)c.A1 * (long)(int)c.V0;
+            c.LO = (uint)product;
+            c.HI = (uint)(product >> 32);
             c.V0 = c.A3 << 2;
             c.V0 = c.V0 + c.S1;
             c.A0 = a.ReadU32((uint)(c.V0 + 0x00000000U));
