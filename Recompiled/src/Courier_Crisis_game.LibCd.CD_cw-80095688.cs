@@ -638,7 +638,7 @@ public static partial class Courier_Crisis_game
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CD_getsector2_game(CpuContext c, IMemory m)
     {
-        LibCd.CdGetSector(c, m);
+        LibCd.CdGetSector2(c, m);
         return;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]

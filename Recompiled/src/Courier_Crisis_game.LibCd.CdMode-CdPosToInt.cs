@@ -151,7 +151,7 @@ public static partial class Courier_Crisis_game {
     
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CdGetSector2_game(CpuContext c, IMemory m) {
-        LibCd.CdGetSector(c, m);
+        LibCd.CdGetSector2(c, m);
         return;
     }
     

@@ -767,7 +767,7 @@ public static partial class Courier_Crisis_main
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CD_getsector2_main(CpuContext c, IMemory m)
     {
-        Sdk.LibCd.CdGetSector(c, m);
+        Sdk.LibCd.CdGetSector2(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -64,7 +64,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void CdGetSector2_main(CpuContext c, IMemory m)
         {
-            LibCd.CdGetSector(c, m);
+            LibCd.CdGetSector2(c, m);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

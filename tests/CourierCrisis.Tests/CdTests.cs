@@ -1,6 +1,8 @@
 using System.Text;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Cdrom;
 using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using Recompiled;
 
@@ -69,5 +71,43 @@ public class CdTests
         }
         Assert.Equal(0u, c.V0);
         Assert.Equal(0xDEADBEEFu, m.ReadU32(Record + 4));
+    }
+
+    [Fact]
+    public void OnlyTheSecondFormOfSectorFetchEndsInTheDataCallback()
+    {
+        // func_80095A3C, the game's end-of-transfer callback, moves the destination at 0x800A0C98 on by
+        // the words at 0x800A0CA0 and counts down the sectors left at 0x800A0CA4.
+        const uint Destination = 0x800A0C98, Words = 0x800A0CA0, Left = 0x800A0CA4;
+        var data = Pattern(4096);
+        var (c, m, fs) = Mount(TestDisc.Write(NewDir(), "sector", new TestFile("DATA.BIN", data, 1000)));
+        Dispatcher.Register("game", new GameDispatchTable());
+        Dispatcher.Load("game");
+        using (fs)
+        {
+            SearchFile(c, m, "\\DATA.BIN;1");
+            m.WriteU32(Destination, Buffer);
+            m.WriteU32(Words, 3);
+            m.WriteU32(Left, 2);
+            c.A0 = 0x80095A3C;
+            Courier_Crisis_game.CdDataCallback_game(c, m);
+            (c.A0, c.A1, c.A2) = (6, Record, 0); // ReadN
+            Courier_Crisis_game.CdControl_game(c, m);
+            Interrupts.Poll(c, m);
+
+            (c.A0, c.A1) = (Buffer, 3);
+            Courier_Crisis_game.CdGetSector_game(c, m);
+            Interrupts.Poll(c, m);
+            Assert.Equal((Buffer, 2u), (m.ReadU32(Destination), m.ReadU32(Left)));
+
+            (c.A0, c.A1) = (Buffer + 12, 3);
+            Courier_Crisis_game.CdGetSector2_game(c, m);
+            Interrupts.Poll(c, m);
+            Assert.Equal((Buffer + 12, 1u), (m.ReadU32(Destination), m.ReadU32(Left)));
+            (c.A0, c.A1, c.A2) = (9, 0, 0); // Pause
+            Courier_Crisis_game.CdControl_game(c, m);
+        }
+        for (int i = 0; i < 12; i++)
+            Assert.Equal(data[i], m.ReadU8(Buffer + (uint)i));
     }
 }

@@ -143,8 +143,14 @@ public static class LibCd
         for (int i = 0; i < n; i++)
             m.WriteU8(c.A0 + (uint)i, _sector[_sectorAt + i]);
         _sectorAt += n;
-        Raise(_dataCallback, 0);
         c.V0 = 1;
+    }
+
+    /// <summary>CdGetSector2(buf, words): the same transfer, whose end is reported to the data callback.</summary>
+    public static void CdGetSector2(CpuContext c, IMemory m)
+    {
+        CdGetSector(c, m);
+        Raise(_dataCallback, 0);
     }
 
     public static void CdDataSync(CpuContext c, IMemory m) => c.V0 = 0;
